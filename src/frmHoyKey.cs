@@ -809,7 +809,7 @@ namespace LS2
             sqlstr = sqlstr + line.ToString()+",";
             sqlstr = sqlstr + button.UpTypeIndex.ToString()+",";
             sqlstr = sqlstr + button.DownTypeIndex.ToString()+")";
-            db1.PostRow(sqlstr);
+            db1.PostRows(sqlstr);
            
         }
         /// <summary>

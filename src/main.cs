@@ -189,14 +189,14 @@ namespace LS2
             clg.Option = Class.ControlTaskOption.tGoesp1;
             // The numeric casts to tcmdname select device commands by raw value; each must match
             // the value the scale library expects for the chosen Option.
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)55);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)55);
         }
 
         private void acountToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tDataload;
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)53);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)53);
         }
 
         private void backUpToolStripMenuItem_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace LS2
             if (o.ShowDialog() == DialogResult.OK)
             {
                 Devicedbctl clg = new Devicedbctl();
-                clg.execute((LS2.Class.AclasLs2Dll.tcmdname)54);
+                clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)54);
             }
         }
 
@@ -224,21 +224,21 @@ namespace LS2
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tDownLoadPicture;
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)256);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)256);
        }
 
         private void formDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tDataload;
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)256);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)256);
         }
 
         private void downloadFontToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tDownloadFontlib;
-          clg.execute((LS2.Class.AclasLs2Dll.tcmdname)39186);
+          clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)39186);
         }
 
         private void pluSetting_Click(object sender, EventArgs e)
@@ -250,7 +250,7 @@ namespace LS2
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tEraseAllData;
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)17);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)17);
         }
 
         private void advertisingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -476,7 +476,7 @@ namespace LS2
         {
             Devicedbctl clg = new Devicedbctl();
             clg.Option = Class.ControlTaskOption.tDeleteFile;
-            clg.execute((LS2.Class.AclasLs2Dll.tcmdname)38990);
+            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)38990);
         }
     }
 }
