@@ -36,7 +36,7 @@ namespace LS2
             return (CheckBox)discountProc1.Controls.Find("chkWeek" + day, true)[0];
         }
 
-        static string Text(object v)
+        static string Str(object v)
         {
             return Convert.ToString(v, CultureInfo.InvariantCulture);
         }
@@ -55,12 +55,12 @@ namespace LS2
             if (r == null)
                 return;
             discountProc1.Flag = r["Flag"] == DBNull.Value ? 0 : Convert.ToInt32(r["Flag"]);
-            discountProc1.edtDiscountOff.Text = Text(r["DiscountOff"]);
-            discountProc1.edtDiscountAmt.Text = Text(r["DiscountAmt"]);
-            discountProc1.edtMinAmt.Text = Text(r["MinAmt"]);
-            discountProc1.edtMaxAmt.Text = Text(r["MaxAmt"]);
-            discountProc1.edtMinWeight.Text = Text(r["MinWeight"]);
-            discountProc1.edtMaxWeight.Text = Text(r["MaxWeight"]);
+            discountProc1.edtDiscountOff.Text = Str(r["DiscountOff"]);
+            discountProc1.edtDiscountAmt.Text = Str(r["DiscountAmt"]);
+            discountProc1.edtMinAmt.Text = Str(r["MinAmt"]);
+            discountProc1.edtMaxAmt.Text = Str(r["MaxAmt"]);
+            discountProc1.edtMinWeight.Text = Str(r["MinWeight"]);
+            discountProc1.edtMaxWeight.Text = Str(r["MaxWeight"]);
             discountProc1.dpkStartDate.Value = Date(r["StartDate"]);
             discountProc1.dpkStopDate.Value = Date(r["StopDate"]);
             int week = r["Week"] == DBNull.Value ? 0 : Convert.ToInt32(r["Week"]);
@@ -93,7 +93,7 @@ namespace LS2
                 discountProc1.dpkStopDate.Value.ToString(DateFormat, CultureInfo.InvariantCulture), week, Math.Max(0, discountProc1.cbxType.SelectedIndex)
             };
             for (int i = 0; i < values.Length; i++)
-                if (!Equals(Text(shown[i + 1]), Text(values[i])))
+                if (!Equals(Str(shown[i + 1]), Str(values[i])))
                     shown[i + 1] = values[i];
         }
 
