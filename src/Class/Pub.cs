@@ -105,19 +105,25 @@ namespace LS2.Class
             File.WriteAllText(StartupFile(fileName), sb.ToString());
         }
 
+        /// <summary>Gives the columns the order and widths SaveGridConfig kept, lowest place first.</summary>
         public static void LoadGridConfig(DataGridView grid, string fileName)
         {
             if (!File.Exists(StartupFile(fileName)))
                 return;
+            List<string[]> kept = new List<string[]>();
             foreach (string line in File.ReadAllLines(StartupFile(fileName)))
             {
                 string[] f = line.Split('\t');
                 int index, width;
-                if (f.Length < 3 || !grid.Columns.Contains(f[0]) || !int.TryParse(f[1], out index) || !int.TryParse(f[2], out width))
-                    continue;
-                if (index < grid.Columns.Count)
-                    grid.Columns[f[0]].DisplayIndex = index;
-                grid.Columns[f[0]].Width = width;
+                if (f.Length >= 3 && grid.Columns.Contains(f[0]) && int.TryParse(f[1], out index) && int.TryParse(f[2], out width))
+                    kept.Add(f);
+            }
+            kept.Sort((a, b) => int.Parse(a[1]).CompareTo(int.Parse(b[1])));
+            foreach (string[] f in kept)
+            {
+                if (int.Parse(f[1]) < grid.Columns.Count)
+                    grid.Columns[f[0]].DisplayIndex = int.Parse(f[1]);
+                grid.Columns[f[0]].Width = int.Parse(f[2]);
             }
         }
 

@@ -157,6 +157,18 @@ namespace LS2.Tests
             expected.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is T && (ready == null || ready((T)f)), f => act((T)f)));
         }
 
+        /// <summary>Answers the next open or save dialog with the file (and the filter, from 1).</summary>
+        public void ChooseFile(string path, int filterIndex = 0)
+        {
+            expected.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm" && f.Controls.OfType<ComboBox>().Any(), f =>
+            {
+                if (filterIndex > 0)
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            }));
+        }
+
         void Tick(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
