@@ -3068,6 +3068,7 @@ namespace LS2
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Ingredientsnoedt.Text = dlg.LMessage;
+                m_ingredient = new TSaleInfo { line = dlg.Lines, total = dlg.Totallen, msg = dlg.LMessage };
             }
 
         }
@@ -3085,6 +3086,7 @@ namespace LS2
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 salemessageedt.Text = dlg.LMessage;
+                m_saleinfo = new TSaleInfo { line = dlg.Lines, total = dlg.Totallen, msg = dlg.LMessage };
             }
         }
 
