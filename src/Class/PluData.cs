@@ -154,7 +154,7 @@ namespace LS2.Class
                     continue;
                 string text = row[f].Trim();
                 object value = text;
-                if (type == "INTEGER" || type == "REAL")
+                if (type == "INTEGER" || type == "DOUBLE")
                 {
                     decimal number;
                     if (text == "")

@@ -3,23 +3,23 @@
 
 create table PLU (
   PLUNo integer primary key, Department integer default 0, GroupNo integer default 0, Itemcode text default '',
-  name1 text default '', name2 text default '', name3 text default '', unitprice real default 0, weightunit integer default 0,
+  name1 text default '', name2 text default '', name3 text default '', unitprice double default 0, weightunit integer default 0,
   labelno integer default 0, Auxlabeno integer default 0, barcodetype integer default 0, barcodetype1 integer default 0,
-  discounttbl integer default 0, discount real default 0, link1_discount text default '', link2_discount text default '',
+  discounttbl integer default 0, discount double default 0, link1_discount text default '', link2_discount text default '',
   Text1 integer default 0, Text2 integer default 0, Text3 integer default 0, Text4 integer default 0,
   Text5 integer default 0, Text6 integer default 0, Text7 integer default 0, Text8 integer default 0,
   OriginNo integer default 0, NutriFactNo integer default 0, Traceability text default '', IngredientsNo text default '',
   SaleMsg text default '', SaleMsgIdx integer default 0, PackedDate integer default 0, PackedTime integer default 0,
   ProducedDate text default '2000-01-01 00:00', shelfdays integer default 0, Validdays integer default 0,
-  TareNo integer default 0, iceTbl integer default 0, TareWeight real default 0, packageweight real default 0,
-  packagerange real default 0, packagetype integer default 0, packageprice real default 0,
-  flag1 integer default 0, flag2 integer default 0, flag3 integer default 0, limtMaxUnitpri real default 0,
+  TareNo integer default 0, iceTbl integer default 0, TareWeight double default 0, packageweight double default 0,
+  packagerange double default 0, packagetype integer default 0, packageprice double default 0,
+  flag1 integer default 0, flag2 integer default 0, flag3 integer default 0, limtMaxUnitpri double default 0,
   tracegroup text default '', img text default '');
 
 create table department (DeptNo integer primary key, DepartmentName text default '');
 create table groupitem (GroupNo integer primary key, GroupName text default '');
 create table Origin (id integer primary key, OriginName text default '');
-create table taretbl (TareNo integer primary key, Tareweight real default 0);
+create table taretbl (TareNo integer primary key, Tareweight double default 0);
 create table Weight (WeightNo integer primary key, WeightName text default '');
 create table Country (id integer primary key, name text default '');
 create table Slaughterhouse (id integer primary key, name text default '');
@@ -28,14 +28,14 @@ create table TextMsgMaintbl (id integer primary key, headmsg text default '');
 create table TextMsgItemtbl (id integer, itemid integer, msg text default '', primary key (id, itemid));
 create table nutrelement (elementid integer primary key, Caption text default '', Unit text default '');
 create table nutritions (id integer primary key, caption text default '');
-create table nutritionitem (id integer, elementid integer, Caption text default '', val real default 0, Unit text default '',
-  per real default 0, nextTblIdx integer default 0, primary key (id, elementid));
+create table nutritionitem (id integer, elementid integer, Caption text default '', val double default 0, Unit text default '',
+  per double default 0, nextTblIdx integer default 0, primary key (id, elementid));
 create table plunutritions (id integer, des text default '', servingSize text default '', servingPer text default '',
   cnt integer default 0, PLUNo integer, caption text default '');
-create table plunutritionitem (elementid integer, Caption text default '', val real default 0, per real default 0,
+create table plunutritionitem (elementid integer, Caption text default '', val double default 0, per double default 0,
   Unit text default '', nextTblIdx integer default 0, PLUNo integer, id integer);
-create table DiscountMain (id integer primary key, Flag integer default 1, DiscountOff real default 0, DiscountAmt real default 0,
-  MinAmt real default 0, MaxAmt real default 0, MinWeight real default 0, MaxWeight real default 0,
+create table DiscountMain (id integer primary key, Flag integer default 1, DiscountOff double default 0, DiscountAmt double default 0,
+  MinAmt double default 0, MaxAmt double default 0, MinWeight double default 0, MaxWeight double default 0,
   StartDate text default '', StopDate text default '', Week integer default 127, iType integer default 0);
 create table SaleMessage (llfcode text, lines integer default 0, totallen integer default 0, caption text default '', idx integer default 0);
 create table Ingredients (llfcode text primary key, line integer default 0, totallen integer default 0, Msg text default '', id integer default 0);
@@ -46,7 +46,7 @@ create table Traceability (llfcode text primary key, pcode text default '', Born
 -- the PLU column of each field in order (empty: skipped, "/100": divided), separator character code.
 create table PluSetting (caption text primary key, filetype integer default 0, fields text default 'PLUNo,name1,unitprice',
   separator integer default 9);
-create table Hotkey (id integer, UpCaption text, UpCode text, UpPrice text, UpFontName text, UpFontSize real, UpStyle integer,
+create table Hotkey (id integer, UpCaption text, UpCode text, UpPrice text, UpFontName text, UpFontSize double, UpStyle integer,
   Upfcolor integer, Upbcolor integer, DownCaption text, DownCode text, DownPrice text, DownFontName text, DownFontSize text,
   Downstyle integer, Downfcolor integer, Downbcolor integer, isline integer, uptypeindex integer, downtypeindex integer);
 -- Keyboard types: keys per row, rows, and the keys that cannot be used ("35,36" or "10-12").

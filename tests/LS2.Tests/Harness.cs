@@ -160,7 +160,7 @@ namespace LS2.Tests
         /// <summary>Answers the next open or save dialog with the file (and the filter, from 1).</summary>
         public void ChooseFile(string path, int filterIndex = 0)
         {
-            expected.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm" && f.Controls.OfType<ComboBox>().Any(), f =>
+            expected.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm" && Age(f) > 1000, f =>
             {
                 if (filterIndex > 0)
                     f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
@@ -169,12 +169,26 @@ namespace LS2.Tests
             }));
         }
 
+        readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+        /// <summary>Windows acted on, which are not acted on again until they have closed.</summary>
+        readonly HashSet<Form> acted = new HashSet<Form>(), hooked = new HashSet<Form>();
+
+        /// <summary>How long, in milliseconds, the window has been seen open.</summary>
+        double Age(Form f)
+        {
+            if (!seen.ContainsKey(f))
+                seen[f] = DateTime.Now;
+            return (DateTime.Now - seen[f]).TotalMilliseconds;
+        }
+
         void Tick(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Visible || f.IsDisposed || f.InvokeRequired)
+                if (f.InvokeRequired || !f.Visible || f.IsDisposed)
                     continue;
+                if (hooked.Add(f))
+                    f.VisibleChanged += (s, a) => { seen.Remove((Form)s); acted.Remove((Form)s); };
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
@@ -182,11 +196,12 @@ namespace LS2.Tests
                     b.PerformClick();
                     return;
                 }
-                if (expected.Count > 0 && expected[0].Item1(f))
+                if (expected.Count > 0 && Age(f) > 150 && !acted.Contains(f) && expected[0].Item1(f))
                 {
                     Action<Form> act = expected[0].Item2;
                     expected.RemoveAt(0);
                     Form target = f;
+                    acted.Add(f);
                     target.BeginInvoke(new MethodInvoker(() =>
                     {
                         try { act(target); }
