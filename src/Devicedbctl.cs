@@ -438,6 +438,7 @@ namespace LS2
         /// </summary>
         private void SingleExecuteTask()
         {
+            Pub.selectdevice.Clear();
             devicesitem newitem = new devicesitem("0");
             newitem.CommName = this.comportlist.Text.ToString();
             string tmp1 = this.baudratelist.Text.ToString();

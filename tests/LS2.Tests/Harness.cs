@@ -121,9 +121,10 @@ namespace LS2.Tests
         public static void Run(Action<Ui> body, int seconds = 90)
         {
             Exception error = null;
+            Ui ui = null;
             Thread thread = new Thread(() =>
             {
-                Ui ui = new Ui();
+                ui = new Ui();
                 try
                 {
                     Env.Prepare();
@@ -146,7 +147,14 @@ namespace LS2.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(seconds * 1000), "the windows did not finish in time");
+            if (!thread.Join(seconds * 1000))
+            {
+                thread.Abort();
+                thread.Join(5000);
+                if (ui.failure != null)
+                    ExceptionDispatchInfo.Capture(ui.failure).Throw();
+                Assert.True(false, "the windows did not finish in time");
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -202,8 +210,10 @@ namespace LS2.Tests
                     expected.RemoveAt(0);
                     Form target = f;
                     acted.Add(f);
-                    target.BeginInvoke(new MethodInvoker(() =>
+                    System.Windows.Forms.Timer once = new System.Windows.Forms.Timer { Interval = 1 };
+                    once.Tick += (s, a) =>
                     {
+                        once.Stop();
                         try { act(target); }
                         catch (Exception ex)
                         {
@@ -211,7 +221,8 @@ namespace LS2.Tests
                                 failure = ex;
                             target.Close();
                         }
-                    }));
+                    };
+                    once.Start();
                     return;
                 }
             }
