@@ -360,6 +360,8 @@ namespace LS2
                                 AddDevice(newitem, (QuanotraLs2Dll.tcmdname)(f1[i].Command));
                             }
                         }
+                        else
+                            MessageBox.Show(Pub.systemstringdefine1.IndexOf("No font set for this scale") + " " + e.Name);
 
                     }
 

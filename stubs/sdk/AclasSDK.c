@@ -90,9 +90,21 @@ static int read_line(int fd, char *line, int size)
     return i;
 }
 
+/* The program hands over Windows paths; here they take the platform's separator. */
+static FILE *open_file(const char *path, const char *mode)
+{
+    char local[1024];
+    char *c;
+    snprintf(local, sizeof local, "%s", path);
+    for (c = local; *c; c++)
+        if (*c == '\\')
+            *c = '/';
+    return fopen(local, mode);
+}
+
 static char *read_file(const char *path, long *len)
 {
-    FILE *f = fopen(path, "rb");
+    FILE *f = open_file(path, "rb");
     char *buf;
     if (!f)
         return NULL;
@@ -169,7 +181,7 @@ int AclasSDK_ExecTask(int mode, const char *host, int port, const char *commName
     else if (upload) {
         result = request(host, port, 'U', command, base_name(file), "", 0, &answer, &answer_len);
         if (result == OK) {
-            FILE *f = fopen(file, "wb");
+            FILE *f = open_file(file, "wb");
             if (!f || fwrite(answer, 1, answer_len, f) != (size_t)answer_len)
                 result = ERR_FILE;
             if (f)
