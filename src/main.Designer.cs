@@ -37,6 +37,7 @@ namespace LS2
         private ToolStripMenuItem sendDataToolStripMenuItem;
         private ToolStripMenuItem importDataToolStripMenuItem;
         private ToolStripMenuItem formDeviceToolStripMenuItem;
+        private ToolStripMenuItem downLoadPictureToolStripMenuItem;
         private ToolStripMenuItem downloadFontToolStripMenuItem;
         ToolStripMenuItem toolStripMenuItem3;
         ToolStripMenuItem toolStripMenuItem4;
@@ -108,6 +109,7 @@ namespace LS2
             this.sendDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.formDeviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downLoadPictureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SystemStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.machineMangerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.testcomm1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -367,7 +369,8 @@ namespace LS2
             // 
             this.transactionmenu1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.sendDataToolStripMenuItem,
-            this.importDataToolStripMenuItem});
+            this.importDataToolStripMenuItem,
+            this.downLoadPictureToolStripMenuItem});
             this.transactionmenu1.Name = "transactionmenu1";
             this.transactionmenu1.Size = new System.Drawing.Size(87, 21);
             this.transactionmenu1.Text = "Transaction";
@@ -394,6 +397,13 @@ namespace LS2
             this.formDeviceToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
             this.formDeviceToolStripMenuItem.Text = "Form Device";
             this.formDeviceToolStripMenuItem.Click += new System.EventHandler(this.formDeviceToolStripMenuItem_Click);
+            // 
+            // downLoadPictureToolStripMenuItem
+            // 
+            this.downLoadPictureToolStripMenuItem.Name = "downLoadPictureToolStripMenuItem";
+            this.downLoadPictureToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.downLoadPictureToolStripMenuItem.Text = "Download Picture";
+            this.downLoadPictureToolStripMenuItem.Click += new System.EventHandler(this.downLoadPictureToolStripMenuItem_Click);
             // 
             // SystemStripMenuItem
             // 

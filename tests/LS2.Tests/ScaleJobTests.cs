@@ -37,6 +37,21 @@ namespace LS2.Tests
         }
 
         [Fact]
+        public void DownloadPictureSendsTheAdvertisingPictures()
+        {
+            Ui.Run(ui => ScaleTests.WithScale(folder =>
+            {
+                ScaleTests.TwoScales();
+                Directory.CreateDirectory(Env.At("picture"));
+                File.WriteAllText(Path.Combine(Env.At("picture"), "sale.bmp"), "picture data");
+                main m = Ui.Main(ui);
+                Assert.Equal(new[] { "1 127.0.0.1:5002 | sale.bmp | OK" },
+                             ScaleTests.Execute(ui, () => Ui.Click(m, "downLoadPictureToolStripMenuItem"), new[] { 0 }));
+                Assert.Equal("picture data", File.ReadAllText(Path.Combine(folder, "38990", "sale.bmp")));
+            }));
+        }
+
+        [Fact]
         public void OnlineSellAnswersTheScalesPluRequestsWhileOn()
         {
             Ui.Run(ui =>
