@@ -203,6 +203,7 @@ namespace LS2
             this.controlbar1.Dock = DockStyle.Top;
             this.controlbar1.Name = "controlbar1";
             this.controlbar1.VisibleButtons("Append", "Delete", "Save", "Refresh", "Close");
+            this.controlbar1.UseEditStatus = false;
             this.controlbar1.OnAppend += new EventHandler(this.controlbar1_OnAppend);
             this.controlbar1.OnDelete += new EventHandler(this.controlbar1_OnDelete);
             this.controlbar1.OnSave += new EventHandler(this.controlbar1_OnSave);

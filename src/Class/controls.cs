@@ -193,8 +193,13 @@ namespace LS2.Class
             SetStatus(false);
         }
 
+        /// <summary>Whether Append and Edit switch the bar to editing; off where the grid is always edited.</summary>
+        public bool UseEditStatus { get; set; } = true;
+
         void SetStatus(bool editing)
         {
+            if (!UseEditStatus)
+                return;
             strip.Items["Save"].Enabled = strip.Items["Cancel"].Enabled = editing;
             strip.Items["Append"].Enabled = strip.Items["Edit"].Enabled = strip.Items["Delete"].Enabled = !editing;
         }

@@ -262,7 +262,9 @@ namespace LS2.Tests
         /// <summary>Clicks a button of a record bar.</summary>
         public static void Bar(controlbar bar, string button)
         {
-            ((ToolStrip)bar.Controls[0]).Items[button].PerformClick();
+            ToolStripItem item = ((ToolStrip)bar.Controls[0]).Items[button];
+            Assert.True(item.Enabled && item.Available, button + " cannot be clicked");
+            item.PerformClick();
             Pump(2);
         }
 
@@ -272,7 +274,10 @@ namespace LS2.Tests
             if (c is ToolStripItem)
                 ((ToolStripItem)c).PerformClick();
             else
+            {
+                Assert.True(((Button)c).Enabled, name + " cannot be clicked");
                 ((Button)c).PerformClick();
+            }
             Pump(2);
         }
 
