@@ -78,8 +78,8 @@ namespace LS2.Class
 
     /// <summary>
     /// The record bar of the editing windows: Append, Edit, Save, Cancel, Delete, Refresh, First,
-    /// Previous, Next, Last, Open, Save as, Send, Setting and Close, each raising its event, and a
-    /// search box with its field choice that raises OnMyKeyDown as keys are typed.
+    /// Previous, Next, Last, Open, Save as, Send, Setting and Close, each raising its event, and on
+    /// its right a search box with its field choice that raises OnMyKeyDown as keys are typed.
     /// </summary>
     public class controlbar : UserControl
     {
@@ -88,9 +88,10 @@ namespace LS2.Class
         public event KeyEventHandler OnMyKeyDown;
 
         readonly ToolStrip strip = new ToolStrip();
-        readonly ToolStripComboBox searchField = new ToolStripComboBox();
-        readonly ToolStripTextBox searchText = new ToolStripTextBox();
-        readonly ToolStripLabel searchLabel = new ToolStripLabel();
+        readonly Panel searchPanel = new Panel();
+        readonly ComboBox searchField = new ComboBox();
+        readonly TextBox searchText = new TextBox();
+        readonly Label searchLabel = new Label();
 
         public controlbar()
         {
@@ -114,16 +115,25 @@ namespace LS2.Class
             Button("Close", "Close", (s, e) => Raise(OnClose));
             searchLabel.Name = "SearchLabel";
             searchLabel.Text = "Search";
+            searchLabel.Location = new System.Drawing.Point(2, 6);
+            searchLabel.Size = new System.Drawing.Size(56, 16);
             searchField.Name = "SearchField";
             searchField.DropDownStyle = ComboBoxStyle.DropDownList;
+            searchField.Location = new System.Drawing.Point(60, 3);
+            searchField.Size = new System.Drawing.Size(130, 21);
             searchField.Items.AddRange(new object[] { "PLU No./Item code", "Name" });
             searchField.SelectedIndex = 0;
             searchText.Name = "SearchText";
+            searchText.Location = new System.Drawing.Point(194, 3);
+            searchText.Size = new System.Drawing.Size(110, 21);
             searchText.KeyUp += (s, e) => { if (OnMyKeyDown != null) OnMyKeyDown(this, e); };
-            strip.Items.AddRange(new ToolStripItem[] { searchLabel, searchField, searchText });
-            VisibleSearch = false;
+            searchPanel.Controls.AddRange(new Control[] { searchLabel, searchField, searchText });
+            searchPanel.Dock = DockStyle.Right;
+            searchPanel.Width = 308;
+            searchPanel.Visible = false;
             strip.Dock = DockStyle.Fill;
             Controls.Add(strip);
+            Controls.Add(searchPanel);
         }
 
         ToolStripButton Button(string name, string text, EventHandler click)
@@ -142,7 +152,7 @@ namespace LS2.Class
 
         public bool VisibleSearch
         {
-            set { searchLabel.Visible = searchField.Visible = searchText.Visible = value; }
+            set { searchPanel.Visible = value; }
         }
 
         public bool OpenVisible

@@ -178,14 +178,13 @@ namespace LS2.Tests
                 main m;
                 PLUEdit p = Open(ui, out m);
                 controlbar bar = Ui.Get<controlbar>(p, "controlbar1");
-                ToolStrip strip = (ToolStrip)bar.Controls[0];
-                ToolStripTextBox text = (ToolStripTextBox)strip.Items["SearchText"];
                 Func<int> shown = () => Grid(p).Rows.Count;
                 Action<int, string> search = (field, value) =>
                 {
-                    ((ToolStripComboBox)strip.Items["SearchField"]).SelectedIndex = field;
+                    Ui.Get<ComboBox>(bar, "searchField").SelectedIndex = field;
+                    TextBox text = Ui.Get<TextBox>(bar, "searchText");
                     text.Text = value;
-                    typeof(ToolStripControlHost).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(text, new object[] { new KeyEventArgs(Keys.Enter) });
                     Ui.Pump();
                 };
