@@ -223,8 +223,8 @@ namespace LS2.Class
 
         /// <summary>
         /// Sets the captions of the control, its child controls and its menu items from the
-        /// section of the form it belongs to, or else from [Common]. A context menu belongs to no form: it is kept back
-        /// and translated with the next form passed in.
+        /// section of the form it belongs to, or else from [Common]. A context menu belongs to no
+        /// form: it is kept back and translated with the next form passed in.
         /// </summary>
         public void Execute(Control control)
         {
