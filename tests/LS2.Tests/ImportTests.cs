@@ -77,6 +77,25 @@ namespace LS2.Tests
         }
 
         [Fact]
+        public void TheOldTextLayoutHasNoHeaderLine()
+        {
+            Ui.Run(ui =>
+            {
+                FieldItems format = new FieldItems("Old", 0, "PLUNo,,unitprice/100", ',');
+                string file = Path.Combine(Path.GetTempPath(), "ls2-old.txt");
+                File.WriteAllText(file, "71,Fig,250\n72,Date,199\n");
+                format.OldDataTxt = true;
+                format.ImportFormText(file, DataTypeOption.txt);
+                Assert.Equal("71:2.5|72:1.99", string.Join("|", Env.Rows("select PLUNo,unitprice from PLU").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+                Assert.Equal("", Env.Str("select name1 from PLU where PLUNo=71"));
+                format.OldDataTxt = false;
+                Env.Exec("delete from PLU");
+                format.ImportFormText(file, DataTypeOption.txt);
+                Assert.Equal("72", Env.Str("select group_concat(PLUNo) from PLU"));
+            });
+        }
+
+        [Fact]
         public void SaveAsWritesTheGridAndImportingItBackChangesNothing()
         {
             Ui.Run(ui =>

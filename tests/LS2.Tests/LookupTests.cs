@@ -56,6 +56,11 @@ namespace LS2.Tests
                 Ui.Click(p, "fbutton1");
                 Assert.Equal("105", Text(p, "DeptNoedt"));
                 Assert.Equal("Deli Counter", Text(p, "DeptNameedt"));
+                Ui.SetText(p, "DeptNoedt", "777");
+                Ui.SetText(p, "DeptNameedt", "");
+                ui.When<Select>(s => Ui.Click(s, "button2"));
+                Ui.Click(p, "fbutton1");
+                Assert.Equal("777", Text(p, "DeptNoedt"));
                 Pick(ui, "Fresh");
                 Ui.Click(p, "fbutton2");
                 Assert.Equal("7 Fresh", Text(p, "GroupNoedt") + " " + Text(p, "edtGroupName"));
