@@ -104,7 +104,7 @@ namespace LS2
                 if (pictureBox1.Image != null)
                     pictureBox1.Image.Dispose();
                 pictureBox1.Image = null;
-                string picture = oldimgpath == "" ? "" : Path.Combine(Path.Combine(Application.StartupPath, "Image"), Path.GetFileName(oldimgpath.Replace('\\', '/')));
+                string picture = oldimgpath == "" ? "" : Path.Combine(Pub.StartupFile("Image"), Path.GetFileName(oldimgpath.Replace('\\', '/')));
                 if (File.Exists(picture))
                     using (FileStream f = File.OpenRead(picture))
                         pictureBox1.Image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(f));

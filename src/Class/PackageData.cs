@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using System.Windows.Forms;
 
 namespace LS2.Class
 {
@@ -53,7 +52,7 @@ namespace LS2.Class
         /// <summary>The folder that upload tasks fill; a task's file there means it is an upload.</summary>
         public static string UpFolder
         {
-            get { return Path.Combine(Application.StartupPath, "upload"); }
+            get { return Pub.StartupFile("upload"); }
         }
 
         public static bool IsUpFile(string file)

@@ -271,7 +271,7 @@ namespace LS2.Class
 
         public gridcolumnmanager(string fileName)
         {
-            file = Path.Combine(Application.StartupPath, fileName);
+            file = Pub.StartupFile(fileName);
             Load();
         }
 

@@ -44,7 +44,7 @@ namespace LS2.Class
 
         public static string SystemIni
         {
-            get { return Path.Combine(Application.StartupPath, "system.ini"); }
+            get { return StartupFile("system.ini"); }
         }
 
         public static int CurrentlyLanguageId
@@ -60,7 +60,9 @@ namespace LS2.Class
         /// <summary>Loads the language chosen in system.ini for every later translation.</summary>
         public static void SetLanguageOption(LanguageOption option)
         {
-            string file = translate.LanguageFiles().ContainsKey(CurrentlyLanguageId) ? translate.LanguageFiles()[CurrentlyLanguageId] : "";
+            string file;
+            if (!translate.LanguageFiles().TryGetValue(CurrentlyLanguageId, out file))
+                file = "";
             translate1.Load(file);
             systemstringdefine1.Load(file);
         }
@@ -91,7 +93,8 @@ namespace LS2.Class
             }
         }
 
-        static string StartupFile(string fileName)
+        /// <summary>A file or folder beside LS2.exe.</summary>
+        public static string StartupFile(string fileName)
         {
             return Path.Combine(Application.StartupPath, fileName);
         }
@@ -184,7 +187,7 @@ namespace LS2.Class
         public static Dictionary<int, string> LanguageFiles()
         {
             Dictionary<int, string> result = new Dictionary<int, string>();
-            string dir = Path.Combine(Application.StartupPath, "Language");
+            string dir = Pub.StartupFile("Language");
             if (Directory.Exists(dir))
                 foreach (string f in Directory.GetFiles(dir, "*.ini"))
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Windows.Forms;
 
 namespace LS2.Class
 {
@@ -163,7 +162,7 @@ namespace LS2.Class
     {
         public static string Folder
         {
-            get { return Path.Combine(Application.StartupPath, "picture"); }
+            get { return Pub.StartupFile("picture"); }
         }
 
         public pictureManagers()
