@@ -50,6 +50,7 @@ namespace LS2
         protected virtual void RefreshData()
         {
             data = db1.ReadRows(new DataTable(), "select " + string.Join(",", columns) + " from " + table + " order by " + columns[0]);
+            Leave(dataGridView1);
             dataGridView1.DataSource = data;
             foreach (string c in ReadOnlyColumns)
                 dataGridView1.Columns[c].ReadOnly = true;
@@ -76,19 +77,27 @@ namespace LS2
 
         protected virtual bool SaveData()
         {
-            EndEdit(dataGridView1);
-            if (!SaveTable(db1, table, new[] { columns[0] }, data))
+            if (!EndEdit(dataGridView1) || !SaveTable(db1, table, new[] { columns[0] }, data))
                 return false;
             RefreshData();
             return true;
         }
 
-        /// <summary>Ends the edit of the grid's current cell and row, so the table holds it.</summary>
-        protected void EndEdit(DataGridView grid)
+        /// <summary>Ends the edit of the grid's current cell and row, so the table holds it; false when the cell refuses its value.</summary>
+        protected bool EndEdit(DataGridView grid)
         {
-            grid.EndEdit();
+            if (!grid.EndEdit())
+                return false;
             if (grid.DataSource != null)
                 BindingContext[grid.DataSource].EndCurrentEdit();
+            return true;
+        }
+
+        /// <summary>Drops the grid's edit and current cell, which Mono's grid needs before its DataSource is replaced.</summary>
+        protected static void Leave(DataGridView grid)
+        {
+            grid.CancelEdit();
+            grid.CurrentCell = null;
         }
 
         /// <summary>
@@ -163,6 +172,7 @@ namespace LS2
 
         private void controlbar1_OnDelete(object sender, EventArgs e)
         {
+            dataGridView1.CancelEdit();
             List<DataRowView> rows = new List<DataRowView>();
             foreach (DataGridViewRow r in dataGridView1.SelectedRows)
                 if (r.DataBoundItem is DataRowView)
@@ -328,7 +338,10 @@ namespace LS2
     /// <summary>The import formats of the PLU window's Open (caption, file type 0 text / 1 Excel, field list, separator character code).</summary>
     public class ConvertSetting : TableForm
     {
-        public ConvertSetting() : base("ConvertSetting", "Plu Setting", "PluSetting", "caption", "filetype", "fields", "separator") { }
+        public ConvertSetting() : base("ConvertSetting", "Plu Setting", "PluSetting", "caption", "filetype", "fields", "separator")
+        {
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
     }
 
     /// <summary>The PLUs' numbers, names and unit prices; only the price is changed.</summary>

@@ -43,6 +43,8 @@ namespace LS2
         {
             int id = CurrentId;
             heads = db1.ReadRows(new DataTable(), "select id,headmsg from TextMsgMaintbl order by id");
+            Leave(dataGridView1);
+            Leave(dataGridView2);
             dataGridView2.DataSource = heads;
             dataGridView2.Columns["id"].ReadOnly = true;
             data = db1.ReadRows(new DataTable(), "select id,itemid,msg from TextMsgItemtbl order by id,itemid");
@@ -72,9 +74,7 @@ namespace LS2
 
         protected override bool SaveData()
         {
-            EndEdit(dataGridView2);
-            EndEdit(dataGridView1);
-            if (!SaveTable(db1, "TextMsgMaintbl", new[] { "id" }, heads) || !SaveTable(db1, table, new[] { "id", "itemid" }, data))
+            if (!EndEdit(dataGridView2) || !EndEdit(dataGridView1) || !SaveTable(db1, "TextMsgMaintbl", new[] { "id" }, heads) || !SaveTable(db1, table, new[] { "id", "itemid" }, data))
                 return false;
             RefreshData();
             return true;
@@ -141,6 +141,7 @@ namespace LS2
             elements = db1.ReadRows(new DataTable(), "select elementid,Caption,Unit from nutrelement order by elementid");
             ((DataGridViewComboBoxColumn)dataGridView2.Columns["elementid"]).DataSource = elements;
             items = db1.ReadRows(new DataTable(), "select id,elementid,Caption,val,Unit,per,nextTblIdx from nutritionitem order by id,elementid");
+            Leave(dataGridView2);
             dataGridView2.DataSource = new DataView(items);
             dataGridView1_SelectionChanged(null, null);
         }
@@ -192,8 +193,8 @@ namespace LS2
 
         protected override bool SaveData()
         {
-            EndEdit(dataGridView1);
-            EndEdit(dataGridView2);
+            if (!EndEdit(dataGridView1) || !EndEdit(dataGridView2))
+                return false;
             foreach (DataRow t in data.Rows)
                 if (t.RowState == DataRowState.Deleted)
                     foreach (DataRow r in items.Rows)

@@ -84,6 +84,47 @@ namespace LS2.Tests
         }
 
         [Fact]
+        public void DeleteWhileACellIsEditedDeletesThatRowAlone()
+        {
+            Ui.Run(ui =>
+            {
+                Env.Exec("insert into users values ('bob', 'b'), ('clerk', 'c')");
+                main m = Ui.Main(ui);
+                UserManager u = Ui.Menu<UserManager>(m, "toolStripMenuItem3");
+                DataGridView g = Grid(u);
+                g.CurrentCell = g.Rows[1].Cells["Password"];
+                g.BeginEdit(true);
+                g.EditingControl.Text = "typed";
+                Ui.Bar(Ui.Get<controlbar>(u, "controlbar1"), "Delete");
+                Ui.Bar(Ui.Get<controlbar>(u, "controlbar1"), "Save");
+                Assert.Equal("admin,admin|clerk,c", Rows("select * from users order by UserName"));
+            });
+        }
+
+        [Fact]
+        public void SaveAfterARefusedValueKeepsTheWindow()
+        {
+            Ui.Run(ui =>
+            {
+                main m = Ui.Main(ui);
+                DepartMent d = Ui.Menu<DepartMent>(m, "departmentToolStripMenuItem");
+                controlbar bar = Ui.Get<controlbar>(d, "controlbar1");
+                DataGridView g = Grid(d);
+                Ui.Bar(bar, "Append");
+                Ui.Bar(bar, "Append");
+                Type(g, 1, "DeptNo", "abc");
+                g.CancelEdit();
+                Ui.Bar(bar, "Save");
+                Assert.Equal("1,|2,", Rows("select * from department order by DeptNo"));
+                ConvertSetting c = Ui.Menu<ConvertSetting>(m, "pluSetting");
+                Type(Grid(c), 0, "filetype", "x");
+                Ui.Bar(Ui.Get<controlbar>(c, "controlbar1"), "Save");
+                Assert.Equal(3, ui.Messages.Count);
+                Assert.False(c.IsDisposed);
+            });
+        }
+
+        [Fact]
         public void ATextKeyMustBeGivenAndSingle()
         {
             Ui.Run(ui =>
