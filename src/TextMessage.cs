@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -106,7 +107,7 @@ namespace LS2
                 Dock = DockStyle.Fill,
                 Name = "dataGridView2"
             };
-            dataGridView2.Columns.Add(new DataGridViewComboBoxColumn { Name = "elementid", DataPropertyName = "elementid", HeaderText = "Element", ValueMember = "elementid", DisplayMember = "Caption", Width = 140 });
+            dataGridView2.Columns.Add(new DataGridViewComboBoxColumn { CellTemplate = new MemberCell(), Name = "elementid", DataPropertyName = "elementid", HeaderText = "Element", ValueMember = "elementid", DisplayMember = "Caption", Width = 140 });
             foreach (string c in new[] { "Caption", "val", "Unit", "per", "nextTblIdx" })
                 dataGridView2.Columns.Add(new DataGridViewTextBoxColumn { Name = c, DataPropertyName = c, HeaderText = c });
             dataGridView2.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView2_CellValueChanged);
@@ -189,6 +190,31 @@ namespace LS2
         {
             if (dataGridView2.CurrentRow != null && dataGridView2.CurrentRow.DataBoundItem is DataRowView)
                 ((DataRowView)dataGridView2.CurrentRow.DataBoundItem).Row.Delete();
+        }
+
+        /// <summary>
+        /// A combo box cell that shows the DisplayMember of the item its value names and keeps the
+        /// ValueMember of the item picked, as on .NET: Mono's shows and keeps the picked text itself.
+        /// </summary>
+        class MemberCell : DataGridViewComboBoxCell
+        {
+            object Find(string member, object value, string wanted)
+            {
+                foreach (DataRow r in ((DataTable)DataSource).Rows)
+                    if (Convert.ToString(r[member]) == Convert.ToString(value))
+                        return r[wanted];
+                return value;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return base.GetFormattedValue(Find(ValueMember, value, DisplayMember), rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return Find(DisplayMember, formattedValue, ValueMember);
+            }
         }
 
         protected override bool SaveData()

@@ -91,6 +91,31 @@ namespace LS2.Tests
         }
 
         [Fact]
+        public void AnElementPickedInARowIsKeptWithItsCaptionAndUnit()
+        {
+            Ui.Run(ui =>
+            {
+                Env.Exec("insert into nutrelement values (1, 'Energy', 'kJ'), (2, 'Fat', 'g'), (3, 'Salt', 'mg')");
+                Env.Exec("insert into nutritions values (1, 'Fruit')");
+                main m = Ui.Main(ui);
+                nutritiontempletedit n = Ui.Menu<nutritiontempletedit>(m, "nutritionTempletToolStripMenuItem");
+                DataGridView items = Ui.Get<DataGridView>(n, "dataGridView2");
+                Ui.Click(n, "button1");
+                items.CurrentCell = items.Rows[0].Cells["elementid"];
+                items.BeginEdit(true);
+                ComboBox box = (ComboBox)items.EditingControl;
+                Assert.Equal("Energy,Fat,Salt", string.Join(",", Enumerable.Range(0, box.Items.Count).Select(i => box.GetItemText(box.Items[i]))));
+                box.SelectedIndex = 2;
+                items.CurrentCell = items.Rows[0].Cells["val"];
+                Ui.Pump();
+                Assert.Equal("Salt", items.Rows[0].Cells["elementid"].FormattedValue);
+                Ui.Bar(Ui.Get<controlbar>(n, "controlbar1"), "Save");
+                Assert.Empty(ui.Messages);
+                Assert.Equal("1:3:Salt:mg", string.Join("|", Env.Rows("select id,elementid,Caption,Unit from nutritionitem").Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray))));
+            });
+        }
+
+        [Fact]
         public void EveryDiscountSettingIsKept()
         {
             Ui.Run(ui =>
