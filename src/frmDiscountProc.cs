@@ -16,6 +16,7 @@ namespace LS2
         private void chkUseDate_CheckedChanged(object sender, EventArgs e)
         {
             grpDate.Enabled = chkUseDate.Checked;
+            dpkStartDate.Enabled = dpkStopDate.Enabled = chkUseDate.Checked;
         }
         private void chkUseLimit_CheckedChanged(object sender, EventArgs e)
         {

@@ -128,6 +128,7 @@ namespace LS2.Tests
                 proc.rbDiscountOff.Checked = true;
                 proc.edtDiscountOff.Text = "10";
                 proc.chkUseDate.Checked = true;
+                Assert.True(proc.dpkStartDate.Enabled && proc.dpkStopDate.Enabled, "the dates cannot be set");
                 proc.rbRange.Checked = true;
                 proc.dpkStartDate.Value = new DateTime(2027, 1, 4, 8, 0, 0);
                 proc.dpkStopDate.Value = new DateTime(2027, 2, 26, 20, 0, 0);
