@@ -102,7 +102,7 @@ namespace LS2
         {
             toolStripMenuItem1.Enabled = dataGridView2.SelectedRows.Count == 1;
             toolStripMenuItem2.Enabled = dataGridView2.SelectedRows.Count > 1;
-            toolStripMenuItem3.Enabled = m_row != null && m_row.Index >= 0;
+            toolStripMenuItem3.Enabled = m_row != null && dataGridView2.Rows.Contains(m_row);
             toolStripMenuItem4.Enabled = dataGridView2.SelectedRows.Count > 1;
         }
 
@@ -111,6 +111,7 @@ namespace LS2
             controlbar1.SetEditStatus();
             AppendFlag = true;
             controldata(ControlOption.edit);
+            this.panel3.Visible = true;
             Getvalue(m_row);
         }
 
@@ -121,7 +122,7 @@ namespace LS2
             {
                 BatchdFlag = true;
                 string stmt = "";
-                if (dataGridView2.SelectedRows.Count == dataGridView2.RowCount)
+                if (dataGridView2.SelectedRows.Count == ((System.Data.DataTable)bs1.DataSource).Rows.Count)
                 {
                     stmt = "delete from plu" ;
                     db1.DeleteRows(stmt);

@@ -109,12 +109,34 @@ namespace LS2.Class
         }
 
         /// <summary>
+        /// The file's rows: a workbook's, else its text's (Save as writes the grid as text whatever
+        /// the name); null, after a message, when it is neither.
+        /// </summary>
+        List<string[]> Read(string file, DataTypeOption kind)
+        {
+            try
+            {
+                if (kind == DataTypeOption.excel)
+                    try { return ReadExcel(file); }
+                    catch (Exception) when (File.ReadAllText(file).IndexOf('\0') < 0) { }
+                return ReadText(file);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(Pub.systemstringdefine1.IndexOf("File not read:") + " " + e.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Imports the file's PLUs. Lines with a bad number are left out and named in a message
         /// afterwards; the progress handler may stop the import.
         /// </summary>
         public void ImportFormText(string file, DataTypeOption kind)
         {
-            List<string[]> rows = kind == DataTypeOption.excel ? ReadExcel(file) : ReadText(file);
+            List<string[]> rows = Read(file, kind);
+            if (rows == null)
+                return;
             int first = kind == DataTypeOption.txt && OldDataTxt ? 0 : 1;
             DbClass db = new DbClass();
             Dictionary<string, string> types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

@@ -121,6 +121,34 @@ namespace LS2.Tests
         }
 
         [Fact]
+        public void APluFileSavedAsXlsOpensAgainAndAnUnreadableOneIsNamed()
+        {
+            Ui.Run(ui =>
+            {
+                PluTests.Seed();
+                main m;
+                PLUEdit p = PluTests.Open(ui, out m);
+                controlbar bar = Ui.Get<controlbar>(p, "controlbar1");
+                string file = Path.Combine(Path.GetTempPath(), "ls2-saveas.xls"), bad = Path.Combine(Path.GetTempPath(), "ls2-bad.xls");
+                File.Delete(file);
+                File.WriteAllBytes(bad, new byte[] { 0xD0, 0xCF, 0x11, 0, 0, 0, 0x0A, 0x31, 0x32, 0 });
+                string before = Plus();
+                ui.ChooseFile(file, 2);
+                Ui.Bar(bar, "SaveAs");
+                Env.Exec("update PLU set name1 = '', unitprice = 0");
+                ui.ChooseFile(file, 2);
+                Ui.Bar(bar, "Open");
+                Assert.Equal(before, Plus());
+                Assert.Empty(ui.Messages);
+                ui.ChooseFile(bad, 4);
+                Ui.Bar(bar, "Open");
+                Assert.Single(ui.Messages);
+                Assert.Equal(before, Plus());
+                Assert.Equal(3, Ui.Get<DataGridView>(p, "dataGridView2").Rows.Count);
+            });
+        }
+
+        [Fact]
         public void ColumnSettingHidesAndRenamesColumnsForGood()
         {
             Ui.Run(ui =>

@@ -30,6 +30,30 @@ namespace LS2.Tests
             return Ui.Get<DataGridView>(p, "dataGridView2");
         }
 
+        /// <summary>Types into the record bar's search box, with the field chosen, and presses Enter.</summary>
+        static void Search(controlbar bar, int field, string value)
+        {
+            Ui.Get<ComboBox>(bar, "searchField").SelectedIndex = field;
+            TextBox text = Ui.Get<TextBox>(bar, "searchText");
+            text.Text = value;
+            typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(text, new object[] { new KeyEventArgs(Keys.Enter) });
+            Ui.Pump();
+        }
+
+        /// <summary>Opens the grid's menu and clicks the item, as a user can only when it is enabled.</summary>
+        static void Menu(PLUEdit p, string item)
+        {
+            ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(p, "contextMenuStrip1");
+            menu.Show(Grid(p), new System.Drawing.Point(20, 40));
+            Ui.Pump();
+            ToolStripItem i = Ui.Get<ToolStripItem>(p, item);
+            if (i.Enabled)
+                i.PerformClick();
+            menu.Close();
+            Ui.Pump();
+        }
+
         static string Field(PLUEdit p, string name)
         {
             return Ui.Get<Control>(p, name).Text;
@@ -179,15 +203,7 @@ namespace LS2.Tests
                 PLUEdit p = Open(ui, out m);
                 controlbar bar = Ui.Get<controlbar>(p, "controlbar1");
                 Func<int> shown = () => Grid(p).Rows.Count;
-                Action<int, string> search = (field, value) =>
-                {
-                    Ui.Get<ComboBox>(bar, "searchField").SelectedIndex = field;
-                    TextBox text = Ui.Get<TextBox>(bar, "searchText");
-                    text.Text = value;
-                    typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(text, new object[] { new KeyEventArgs(Keys.Enter) });
-                    Ui.Pump();
-                };
+                Action<int, string> search = (field, value) => Search(bar, field, value);
                 search(0, "13");
                 Assert.Equal(1, shown());
                 search(0, "20");
@@ -210,8 +226,9 @@ namespace LS2.Tests
                 main m;
                 PLUEdit p = Open(ui, out m);
                 DataGridView g = Grid(p);
-                Ui.Click(p, "toolStripMenuItem1");
-                Ui.Click(p, "toolStripMenuItem3");
+                Menu(p, "toolStripMenuItem1");
+                Menu(p, "toolStripMenuItem3");
+                Assert.True(Ui.Get<Panel>(p, "panel3").Visible);
                 Assert.Equal("Apple", Field(p, "Name1edt"));
                 Ui.SetText(p, "PLUNoedt", "40");
                 Ui.Bar(Ui.Get<controlbar>(p, "controlbar1"), "Save");
@@ -221,8 +238,44 @@ namespace LS2.Tests
                 g.ClearSelection();
                 g.Rows[0].Selected = true;
                 g.Rows[1].Selected = true;
-                Ui.Click(p, "toolStripMenuItem4");
+                Menu(p, "toolStripMenuItem4");
                 Assert.Equal("20,40", string.Join(",", Env.Rows("select PLUNo from PLU order by PLUNo").Rows.Cast<DataRow>().Select(r => r[0])));
+            });
+        }
+
+        [Fact]
+        public void DeleteSelectedAfterASearchDeletesOnlyThePlusSelected()
+        {
+            Ui.Run(ui =>
+            {
+                Seed();
+                Env.Exec("insert into PLU (PLUNo,name1) values (21,'Bread'), (22,'Beans')");
+                Env.Exec("insert into SaleMessage (llfcode,caption) values ('12','fresh'), ('21','baked')");
+                main m;
+                PLUEdit p = Open(ui, out m);
+                Search(Ui.Get<controlbar>(p, "controlbar1"), 1, "B");
+                Assert.Equal(3, Grid(p).Rows.Count);
+                Grid(p).SelectAll();
+                Menu(p, "toolStripMenuItem4");
+                Assert.Equal("12,13", Env.Str("select group_concat(PLUNo) from (select PLUNo from PLU order by PLUNo)"));
+                Assert.Equal("12", Env.Str("select group_concat(llfcode) from SaleMessage"));
+            });
+        }
+
+        [Fact]
+        public void ACopiedRowTheGridNoLongerHoldsPastesNothing()
+        {
+            Ui.Run(ui =>
+            {
+                Seed();
+                main m;
+                PLUEdit p = Open(ui, out m);
+                controlbar bar = Ui.Get<controlbar>(p, "controlbar1");
+                Menu(p, "toolStripMenuItem1");
+                Ui.Bar(bar, "Refresh");
+                Menu(p, "toolStripMenuItem3");
+                Assert.False(Ui.Get<Panel>(p, "panel3").Visible);
+                Assert.Equal("3", Env.Str("select count(*) from PLU"));
             });
         }
 
