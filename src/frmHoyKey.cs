@@ -600,10 +600,8 @@ namespace LS2
                                 
                                 if (tabControl2.TabPages.Count>0)
                                      tabControl1.TabPages.Add(tabControl2.TabPages[0]);
-                                // Here the second panel gets 4 columns by 8 rows. The startup load
-                                // and the setting dialog use 8 by 4.
-                                panelLayout2.ColumnsCount = 4;
-                                panelLayout2.RowsCount = 8;
+                                panelLayout2.ColumnsCount = 8;
+                                panelLayout2.RowsCount = 4;
                                 
                             }
                             else
@@ -1103,9 +1101,9 @@ namespace LS2
                     {
                         if (KeyType == 4)
                         {
-                            // For type 4, row 35 of each level lands on button 37 instead of 35.
-                            // Every other row uses its own offset.
-                            if (i == 35 + intPLUCount)
+                            // For type 4, the rows from 35 on of each level move two keys on,
+                            // past the reserved keys 35 and 36.
+                            if (i >= 35 + intPLUCount)
                             {
                                 tmpPL.Buttons[i - intPLUCount + 2].DownCaption = dr["name1"].ToString();
                                 // unitprice must parse as a number in the current culture, or the
@@ -1137,7 +1135,7 @@ namespace LS2
                     {
                         if (KeyType == 4)
                         {
-                            if (i == 35)
+                            if (i >= 35)
                             {
                                 tmpPL.Buttons[i + 2].UpCaption = dr["name1"].ToString();
                                 tmpPL.Buttons[i + 2].UpPrice = Convert.ToDouble(dr["unitprice"].ToString());
@@ -1200,6 +1198,18 @@ namespace LS2
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// Mono's preview draws each page on a bitmap of the paper's width and height whatever
+        /// Landscape says, so a landscape page is previewed on the paper turned on its side.
+        /// </summary>
+        private void printDocument1_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)
+        {
+            if (!e.PageSettings.Landscape || printDocument1.PrintController == null || !printDocument1.PrintController.IsPreview)
+                return;
+            e.PageSettings.PaperSize = new PaperSize(e.PageSettings.PaperSize.PaperName, e.PageSettings.PaperSize.Height, e.PageSettings.PaperSize.Width);
+            e.PageSettings.Landscape = false;
         }
 
         private void stLevelToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1461,6 +1471,7 @@ namespace LS2
             // 
             this.printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_BeginPrint);
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            this.printDocument1.QueryPageSettings += new System.Drawing.Printing.QueryPageSettingsEventHandler(this.printDocument1_QueryPageSettings);
             // 
             // pageSetupDialog1
             // 

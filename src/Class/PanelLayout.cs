@@ -268,17 +268,20 @@ namespace LS2.Class
         public void Preprint(Graphics g, double sheetleft, double sheettop, double sheetwidth, double sheetheight,
                              double buttonleft, double buttontop, double buttonheight, double buttonwidth, int pageIndex, bool scale224Key)
         {
-            g.PageUnit = GraphicsUnit.Millimeter;
-            g.DrawRectangle(Pens.Black, (float)sheetleft, (float)sheettop, (float)sheetwidth, (float)sheetheight);
+            // Mono draws no text in page unit Millimeter: the millimetres are turned into the
+            // display unit, which is 1/100 inch on a printed page.
+            const double mm = 100 / 25.4;
+            g.PageUnit = GraphicsUnit.Display;
+            g.DrawRectangle(Pens.Black, (float)(sheetleft * mm), (float)(sheettop * mm), (float)(sheetwidth * mm), (float)(sheetheight * mm));
             if (columns == 0)
                 return;
             int firstRow = pageIndex == 2 ? (rows + 1) / 2 : 0;
             int lastRow = pageIndex == 1 ? (rows + 1) / 2 : rows;
             for (int i = firstRow * columns; i < Math.Min(Buttons.Count, lastRow * columns); i++)
             {
-                RectangleF r = new RectangleF((float)(sheetleft + buttonleft + i % columns * buttonwidth),
-                                              (float)(sheettop + buttontop + (i / columns - firstRow) * buttonheight),
-                                              (float)buttonwidth, (float)buttonheight);
+                RectangleF r = new RectangleF((float)((sheetleft + buttonleft + i % columns * buttonwidth) * mm),
+                                              (float)((sheettop + buttontop + (i / columns - firstRow) * buttonheight) * mm),
+                                              (float)(buttonwidth * mm), (float)(buttonheight * mm));
                 DrawKey(g, Buttons[i], r, false, scale224Key);
             }
         }

@@ -190,8 +190,56 @@ namespace LS2.Tests
             });
         }
 
+        static void SetType(Ui ui, frmHoyKey h, int type)
+        {
+            ui.When<Hotkeysetting>(s =>
+            {
+                s.keyboardtype1.SelectedIndex = type - 1;
+                Ui.Click(s, "button1");
+            });
+            Ui.Click(h, "button3");
+        }
+
         [Fact]
-        public void PreviewDrawsTheSheet()
+        public void OpenGivesTheSecondBoardOfTypeFiveEightColumnsByFourRows()
+        {
+            Ui.Run(ui =>
+            {
+                main m;
+                frmHoyKey h = Open(ui, out m);
+                SetType(ui, h, 5);
+                PanelLayout second = Ui.Get<PanelLayout>(h, "panelLayout2");
+                second.Buttons[5].UpCaption = "Fig";
+                string file = Path.Combine(Path.GetTempPath(), "ls2-keys5.txt");
+                File.Delete(file);
+                ui.ChooseFile(file);
+                Ui.Click(h, "SaveasBtn");
+                second.Buttons[5].UpCaption = "";
+                ui.ChooseFile(file);
+                Ui.Click(h, "OpenBtn");
+                Assert.Equal(8, second.ColumnsCount);
+                Assert.Equal(4, second.RowsCount);
+                Assert.Equal("Fig", second.Buttons[5].UpCaption);
+            });
+        }
+
+        [Fact]
+        public void AutoFillOfTheFourReservedKeyboardSkipsItsReservedKeysOnBothLevels()
+        {
+            Ui.Run(ui =>
+            {
+                Env.Exec("with recursive n(i) as (select 1 union all select i + 1 from n where i < 150) insert into PLU (PLUNo,name1,unitprice) select i, 'P' || i, 1 from n");
+                main m;
+                frmHoyKey h = Open(ui, out m);
+                SetType(ui, h, 4);
+                Ui.Click(h, "AutoButton");
+                Assert.Equal("P35 1 35 / P143 143| 0 | 0 |P36 1 36 / P144 144|P37 1 37 / P145 145|P108 1 108| 0 ",
+                             string.Join("|", Keys(Board(h), 112).Split('|').Where((k, i) => i == 34 || i == 35 || i == 36 || i == 37 || i == 38 || i == 109 || i == 110)));
+            });
+        }
+
+        [Fact]
+        public void ThePrintedSheetIsLandscapeAndShowsEveryKeyWithItsNameAndPrice()
         {
             Ui.Run(ui =>
             {
@@ -199,11 +247,29 @@ namespace LS2.Tests
                 main m;
                 frmHoyKey h = Open(ui, out m);
                 Ui.Click(h, "AutoButton");
-                int pages = 0;
-                Ui.Get<System.Drawing.Printing.PrintDocument>(h, "printDocument1").PrintPage += (s, e) => pages++;
-                ui.When<PrintPreviewDialog>(d => d.Close(), d => pages > 0);
+                Board(h).Buttons[13].UpCaption = "Fig";
+                ui.When<PrintPreviewDialog>(d => d.Close());
                 Ui.Click(h, "PreviewBtn");
-                Assert.Equal(1, pages);
+                System.Drawing.Printing.PrintDocument doc = Ui.Get<System.Drawing.Printing.PrintDocument>(h, "printDocument1");
+                System.Drawing.Printing.PreviewPrintController preview = new System.Drawing.Printing.PreviewPrintController();
+                doc.PrintController = preview;
+                doc.Print();
+                Assert.Single(preview.GetPreviewPageInfo());
+                Bitmap page = (Bitmap)preview.GetPreviewPageInfo()[0].Image;
+                Assert.True(page.Width > page.Height, "the page is not landscape");
+                // keys 20 x 24 mm from 6 + 2 mm (system.ini); the page has 100 pixels an inch
+                Func<int, int> text = key =>
+                {
+                    int left = (int)((8 + key * 20) * 100 / 25.4), top = (int)(8 * 100 / 25.4), n = 0;
+                    for (int x = left + 5; x < left + 70; x++)
+                        for (int y = top + 5; y < top + 85; y++)
+                            if (page.GetPixel(x, y).GetBrightness() < 0.5)
+                                n++;
+                    return n;
+                };
+                Assert.True(text(0) > 20, "no name or price on the first key");
+                Assert.True(text(13) > 10, "no name on the last key of the row");
+                Assert.Equal(0, text(12));
                 Assert.Empty(ui.Messages);
             });
         }
