@@ -1208,7 +1208,8 @@ namespace LS2
         {
             if (!e.PageSettings.Landscape || printDocument1.PrintController == null || !printDocument1.PrintController.IsPreview)
                 return;
-            e.PageSettings.PaperSize = new PaperSize(e.PageSettings.PaperSize.PaperName, e.PageSettings.PaperSize.Height, e.PageSettings.PaperSize.Width);
+            PaperSize paper = e.PageSettings.PaperSize;
+            e.PageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
             e.PageSettings.Landscape = false;
         }
 

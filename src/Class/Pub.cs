@@ -113,20 +113,20 @@ namespace LS2.Class
         {
             if (!File.Exists(StartupFile(fileName)))
                 return;
-            List<string[]> kept = new List<string[]>();
+            List<Tuple<string, int, int>> kept = new List<Tuple<string, int, int>>();
             foreach (string line in File.ReadAllLines(StartupFile(fileName)))
             {
                 string[] f = line.Split('\t');
                 int index, width;
                 if (f.Length >= 3 && grid.Columns.Contains(f[0]) && int.TryParse(f[1], out index) && int.TryParse(f[2], out width))
-                    kept.Add(f);
+                    kept.Add(Tuple.Create(f[0], index, width));
             }
-            kept.Sort((a, b) => int.Parse(a[1]).CompareTo(int.Parse(b[1])));
-            foreach (string[] f in kept)
+            kept.Sort((a, b) => a.Item2.CompareTo(b.Item2));
+            foreach (Tuple<string, int, int> c in kept)
             {
-                if (int.Parse(f[1]) < grid.Columns.Count)
-                    grid.Columns[f[0]].DisplayIndex = int.Parse(f[1]);
-                grid.Columns[f[0]].Width = int.Parse(f[2]);
+                if (c.Item2 < grid.Columns.Count)
+                    grid.Columns[c.Item1].DisplayIndex = c.Item2;
+                grid.Columns[c.Item1].Width = c.Item3;
             }
         }
 
