@@ -414,10 +414,9 @@ namespace LS2
                 if (row1.Cells[0].Value.ToString().ToUpper() == "TRUE")
                 {
                     existsselected = true;                   
-                    // Grid row i is matched to Pub.device1[i]. This only holds while the rows keep
-                    // the order RefreshDb added them in, so sorting the grid would send jobs to
-                    // the wrong scales.
-                    CheckItem(Pub.device1[i]);
+                    // The grid may be sorted, so the row's place in table1 (the order RefreshDb
+                    // added the scales in) finds its scale in Pub.device1.
+                    CheckItem(Pub.device1[this.table1.Rows.IndexOf(((DataRowView)row1.DataBoundItem).Row)]);
                 }
             }
             if (existsselected == false)

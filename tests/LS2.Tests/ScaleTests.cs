@@ -128,6 +128,13 @@ namespace LS2.Tests
                 });
                 Assert.Equal(new[] { "0 127.0.0.1:5002 | Download PLU data | OK", "0 127.0.0.1:5002 | Download hot keys | OK" }, results);
                 Assert.True(File.Exists(Path.Combine(folder, "16", "16.txt")));
+                // a second run on the single device runs its own tasks only
+                Assert.Equal(results, Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new int[0], d =>
+                {
+                    Ui.Get<TabControl>(d, "tabControl1").SelectedIndex = 1;
+                    Ui.SetText(d, "ipaddressedt", "127.0.0.1");
+                    Ui.Get<RadioButton>(d, "radioButton2").Checked = true;
+                }));
             }));
         }
 
@@ -189,6 +196,13 @@ namespace LS2.Tests
                 main m = Ui.Main(ui);
                 Assert.Equal(new[] { "1 127.0.0.1:5002 | Ping... | OK", "2 127.0.0.1:5999 | Ping... | The scale cannot be reached" },
                              Execute(ui, () => Ui.Click(m, "testcomm1"), new[] { 0, 1 }));
+                // the list sorted by number, highest first: its first row is scale 2
+                Assert.Equal(new[] { "2 127.0.0.1:5999 | Ping... | The scale cannot be reached" }, Execute(ui, () => Ui.Click(m, "testcomm1"), new int[0], d =>
+                {
+                    DataGridView g = Ui.Get<DataGridView>(d, "dataGridView1");
+                    g.Sort(g.Columns["MacId"], System.ComponentModel.ListSortDirection.Descending);
+                    g.Rows[0].Cells[0].Value = true;
+                }));
 
                 Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new[] { 0 });
                 Assert.True(Directory.Exists(Path.Combine(folder, "16")));
