@@ -156,11 +156,10 @@ namespace LS2
                     imgpathfile = labImg.Text;
                     if (imgpathfile != "")
                     {
-                        // The stored picture is renamed after the PLU number and keeps the four
-                        // characters from the last dot onward. For example, "C:\pics\apple.jpg"
-                        // with PLU 12 becomes imgpath\12.jpg. If the name has no dot, the path is
-                        // left as the user picked it.
-                        if(imgpathfile.LastIndexOf('.') > -1) imgpathfile = imgpath + "\\" + PLUNoedt.Text + imgpathfile.Substring(imgpathfile.LastIndexOf('.'), 4);
+                        // The stored picture is renamed after the PLU number and keeps the file's
+                        // extension. For example, "C:\pics\apple.jpg" with PLU 12 becomes
+                        // imgpath\12.jpg; a name with no extension gives imgpath\12.
+                        imgpathfile = imgpath + "\\" + PLUNoedt.Text + Path.GetExtension(imgpathfile);
                     }
 
                     if (AppendFlag == true)
@@ -172,7 +171,7 @@ namespace LS2
                             // stores only the short name, such as "12.jpg", not the full path.
                             File.Copy(labImg.Text, imgpathfile, true);
                             imgpathfile = labImg.Text;
-                            imgpathfile = PLUNoedt.Text + imgpathfile.Substring(imgpathfile.LastIndexOf('.'), 4);
+                            imgpathfile = PLUNoedt.Text + Path.GetExtension(imgpathfile);
                         }
 
                         sql_c = "insert into PLU (PLUNo,Department,GroupNo,Itemcode,name1,name2,name3,unitprice,discounttbl,barcodetype,labelno,Auxlabeno,Text1,Text2,Text3,Text4,Text5,Text6,Text7,Text8,OriginNo,NutriFactNo,Traceability,IngredientsNo,PackedDate,PackedTime,ProducedDate,shelfdays,Validdays,TareNo,iceTbl,packageweight,packagerange,flag1,flag2,flag3,weightunit,packagetype,discount,TareWeight,salemsg,link1_discount,link2_discount,barcodetype1,SaleMsgIdx,limtMaxUnitpri,tracegroup,img,packageprice) values(";
@@ -246,14 +245,16 @@ namespace LS2
                     {
                         // On update, the picture is copied only when the user picked a different
                         // file from the one loaded with the record. An unchanged or cleared
-                        // picture does not touch the image folder.
+                        // picture does not touch the image folder and keeps the stored name.
                         if(labImg.Text != oldimgpath && labImg.Text != "")
                         {
-                            imgpathfile = imgpath + "\\" + PLUNoedt.Text + labImg.Text.Substring(labImg.Text.LastIndexOf('.'), 4);
+                            imgpathfile = imgpath + "\\" + PLUNoedt.Text + Path.GetExtension(labImg.Text);
                             File.Copy(labImg.Text, imgpathfile, true);
                             imgpathfile = labImg.Text;
-                            imgpathfile = PLUNoedt.Text + imgpathfile.Substring(imgpathfile.LastIndexOf('.'), 4);
+                            imgpathfile = PLUNoedt.Text + Path.GetExtension(imgpathfile);
                         }
+                        else
+                            imgpathfile = labImg.Text;
                         sql_c = "update PLU set  ";
                         sql_c = sql_c + "Department=" + (string.IsNullOrEmpty(DeptNoedt.Text.Trim()) ? "0" : DeptNoedt.Text.Trim()) + ",";
                         sql_c = sql_c + "GroupNo=" + (string.IsNullOrEmpty(GroupNoedt.Text.Trim()) ? "0" : GroupNoedt.Text.Trim()) + ",";
@@ -439,9 +440,8 @@ namespace LS2
                     Pub.IsControlsEanbled(this, mode);
                     break;
                 case ControlOption.DELETE:
-                    // Only a numeric or empty PLU number reaches the SQL text. An empty one still
-                    // builds a statement.
-                    if (!IsNumberOrEmpty(this.PLUNoedt.Text)) return;
+                    // Only a numeric PLU number reaches the SQL text.
+                    if (this.PLUNoedt.Text.Trim() == "" || !IsNumberOrEmpty(this.PLUNoedt.Text)) return;
                     sql_c = "delete from  PLU where PLUNo=" + this.PLUNoedt.Text.Trim();
 
                     // Nutrition items are removed only when the PLU row itself was deleted, so a

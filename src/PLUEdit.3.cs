@@ -446,9 +446,9 @@ namespace LS2
             }
 
             /// <summary>
-            /// The PLU's stored index is reused. A PLU not in the table gets one more than the
-            /// highest index in use, e.g. highest 7 gives 8. A blank top value counts as 0, and an
-            /// empty table gives 1.
+            /// The PLU's stored index is reused; a blank one counts as 0. A PLU not in the table
+            /// gets one more than the highest index in use, e.g. highest 7 gives 8. A blank top
+            /// value counts as 0, and an empty table gives 1.
             /// </summary>
             private int GetSaleMessageIdx(string PLUNo)
             {
@@ -457,7 +457,8 @@ namespace LS2
                 if (dt1.Rows.Count > 0)
                 {
                     DataRow dr = dt1.Rows[0];
-                    return Convert.ToInt32(dr["salemsgidx"].ToString(), 10);
+                    string s = dr["salemsgidx"].ToString();
+                    return s == "" ? 0 : Convert.ToInt32(s, 10);
                 }
                 else
                 {
@@ -685,9 +686,6 @@ namespace LS2
             }
             private void OpenIngredients()
             {
-                // Every row in Ingredients is deleted before the dialog opens, for all PLUs, even
-                // if the dialog is then cancelled.
-                db1.PostRows("delete from Ingredients");
                 Point p = new Point(0, 0);
                 p = this.button10.PointToScreen(p);
                 p.Y = this.Height / 2;
@@ -779,7 +777,7 @@ namespace LS2
                         case 0:
                                 // Field 0 matches the PLU number or the item code. Field 1 matches
                                 // any of the three names as a prefix.
-                                FilterValue = "(PLUNo = " + controlbar1.SearchenTextBoxValue + ") or (Itemcode = " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue) + ")";
+                                FilterValue = "(Convert(PLUNo, 'System.String') = " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue) + ") or (Itemcode = " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue) + ")";
                             break;
                         case 1:
                             FilterValue = "(name1 like " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue + "%") + ") or (name2 like " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue + "%") + ") or (name3 like " + Pub.QuotedStr(controlbar1.SearchenTextBoxValue + "%") + ")";

@@ -262,8 +262,8 @@ namespace LS2
             e.Graphics.DrawImage(Resources.Close, closeRect);
             if (isCloseSelected)
             {
-                Pen p = new Pen(Color.BlueViolet);
-                e.Graphics.DrawRectangle(p, closeRect);
+                using (Pen p = new Pen(Color.BlueViolet))
+                    e.Graphics.DrawRectangle(p, closeRect);
             }
             StringFormat sf = new StringFormat();
 
@@ -276,9 +276,10 @@ namespace LS2
 
                 tabTextArea = (RectangleF)tabControl1.GetTabRect(i);
 
-                SolidBrush foreBrush = new SolidBrush(Color.Black);
-                e.Graphics.DrawString(tabPage.Text, tabPage.Font, foreBrush, tabTextArea, sf);
+                using (SolidBrush foreBrush = new SolidBrush(Color.Black))
+                    e.Graphics.DrawString(tabPage.Text, tabPage.Font, foreBrush, tabTextArea, sf);
             } 
+            sf.Dispose();
             
         }
 

@@ -208,6 +208,8 @@ namespace LS2.Tests
                 Assert.Equal(1, shown());
                 search(0, "20");
                 Assert.Equal("Banana", Grid(p).Rows[0].Cells["name1"].Value);
+                search(0, "A12");
+                Assert.Equal("Apple", Grid(p).Rows.Cast<DataGridViewRow>().Single().Cells["name1"].Value);
                 search(1, "Ap");
                 Assert.Equal(1, shown());
                 search(1, "Red");
@@ -331,6 +333,10 @@ namespace LS2.Tests
                 Assert.NotNull(Ui.Get<PictureBox>(p, "pictureBox1").Image);
                 Ui.Bar(bar, "Save");
                 Assert.True(File.Exists(Path.Combine(Env.At("Image"), "12.png")));
+                Assert.Equal("12.png", Env.Str("select img from PLU where PLUNo=12"));
+                Ui.Bar(bar, "Edit");
+                Ui.SetText(p, "Unitpriceedt", "1.95");
+                Ui.Bar(bar, "Save");
                 Assert.Equal("12.png", Env.Str("select img from PLU where PLUNo=12"));
             });
         }
