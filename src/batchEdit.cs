@@ -2785,7 +2785,7 @@ namespace LS2
                 sqlVal += "Department=" + (string.IsNullOrEmpty(DeptNoedt.Text.Trim()) ? "0" : DeptNoedt.Text.Trim()) + ",";
             if (checkBox3.Checked == true)
                 sqlVal += "Itemcode=" + Pub.QuotedStr((string.IsNullOrEmpty(Itemcodeedt.Text.Trim()) ? "" : Itemcodeedt.Text.Trim())) + ",";
-            if (checkBox7.Checked == true)
+            if (checkBox7.Checked == true && WeightUnitEdt.SelectedIndex >= 0)
                 sqlVal += "weightunit=" + GetWeightUnitId() + ",";
             if (checkBox8.Checked == true)
                 sqlVal += "unitprice=" + (string.IsNullOrEmpty(Unitpriceedt.Text.Trim()) ? "0" : Unitpriceedt.Text.Trim()) + ",";
@@ -2793,9 +2793,9 @@ namespace LS2
                 sqlVal += "barcodetype=" + barcodetypecbx.SelectedIndex + ",";
             if (checkBox10.Checked == true)
                 sqlVal += "barcodetype1=" + barcodetypecbx1.SelectedIndex + ",";
-            if (checkBox11.Checked == true)
+            if (checkBox11.Checked == true && labelNocbx.SelectedIndex >= 0)
                 sqlVal += "labelno=" + labelNocbx.SelectedIndex + ",";
-            if (checkBox12.Checked == true)
+            if (checkBox12.Checked == true && AuxlabNocbx.SelectedIndex >= 0)
                 sqlVal += "Auxlabeno=" + AuxlabNocbx.SelectedIndex + ",";
 
             if (checkBox29.Checked == true)

@@ -73,7 +73,7 @@ namespace LS2
         }
         private void edtCheckInt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || e.KeyChar > '9')
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && !char.IsControl(e.KeyChar))
             {
                 e.KeyChar = '\0';
             }
@@ -81,8 +81,9 @@ namespace LS2
 
         private void edtCheckDouble_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Allows digits and a single '.', so "12.5" is accepted but a second dot is dropped.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && !(e.KeyChar == '.' && (sender as TextBox).Text.IndexOf(".") < 0))
+            // Allows digits, control keys such as Backspace and a single '.', so "12.5" is
+            // accepted but a second dot is dropped.
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && !char.IsControl(e.KeyChar) && !(e.KeyChar == '.' && (sender as TextBox).Text.IndexOf(".") < 0))
             {
                 e.KeyChar = '\0';
             }

@@ -418,17 +418,17 @@ namespace LS2
                 s = "PLUNO" + '\t' + "DepartmentNO" + '\t' + "GroupNO" + '\t' + "ItemCode" + '\t' + "Name1" + '\t' + "Name2" + '\t' + "Name3" + '\t' + "LabelNO" + '\t' + "AuxlabeNO" + '\t' + "BarcodeType1" + '\t' + "BarcodeType2" + '\t' + "WeightUnit" + '\t' + "UnitPrice" + '\t' + "ShelfDays" + '\t' + "PackageRange" + '\t' + "PackageType" + '\t' + "PackageWeight" + '\t' + "Text1" + '\t' + "Text2" + '\t' + "Text3" + '\t' + "Text4" + '\t' + "DiscountNO" + '\t' + "Flag1" + '\t' + "Flag2" + '\t' + "TareNO" + '\t' + "IceNO" + '\t' + "ProducedDate" + '\t' + "PackedDate" + '\t' + "PackedTime" + '\t' + "Flag3" + '\t' + "IngredientsNO" + '\t' + "NutriFactNO" + '\t' + "OriginNO" + '\t' + "Discount" + '\t' + "TareWeight" + '\t' + "LinkDiscount1" + '\t' + "LinkDiscount2" + '\t' + "Tax1" + '\t' + "Tax2" + '\t' + "Tax3" + '\t' + "Tax4" + '\t' + "ValidDays" + '\t' + "Text5" + '\t' + "Text6" + '\t' + "Text7" + '\t' + "Text8" + '\t' + "LimtMaxUnitpri" + '\t' + "TraceGroup" + '\t' + "PackagePrice" + '\n';
 
                 // Only the first matching row is sent, each value followed by a tab, so the line
-                // ends with a trailing tab and no newline.
+                // ends with a trailing tab and no newline. An empty price or tare is sent as 0.
                 for (int i = 0; i <dt.Columns.Count; i++)
                 {
 
                     if (dt.Columns[i].Caption.ToLower() == "unitprice")
                     {
-                        s = s + (Convert.ToString(Convert.ToDouble(dt.Rows[0][dt.Columns[i].Caption].ToString()) * 100) +'\t');
+                        s = s + (Convert.ToString(dt.Rows[0][i].ToString() == "" ? 0 : Convert.ToDouble(dt.Rows[0][dt.Columns[i].Caption].ToString()) * 100) +'\t');
                     }
                     else if (dt.Columns[i].Caption.ToLower() == "tareweight")
                     {
-                        s = s + (Convert.ToString(Convert.ToDouble(dt.Rows[0][dt.Columns[i].Caption].ToString()) * 1000) + '\t');
+                        s = s + (Convert.ToString(dt.Rows[0][i].ToString() == "" ? 0 : Convert.ToDouble(dt.Rows[0][dt.Columns[i].Caption].ToString()) * 1000) + '\t');
                     }
                     else
                         s = s + (dt.Rows[0][dt.Columns[i].ToString()].ToString()+'\t');

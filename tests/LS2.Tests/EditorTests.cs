@@ -127,6 +127,13 @@ namespace LS2.Tests
                 proc.chkUse.Checked = true;
                 proc.rbDiscountOff.Checked = true;
                 proc.edtDiscountOff.Text = "10";
+                foreach (TextBox box in new[] { proc.edtDiscountOff, proc.edtDiscountAmt })
+                {
+                    KeyPressEventArgs backspace = new KeyPressEventArgs('\b'), letter = new KeyPressEventArgs('x');
+                    foreach (KeyPressEventArgs key in new[] { backspace, letter })
+                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { key });
+                    Assert.Equal("\b\0", "" + backspace.KeyChar + letter.KeyChar);
+                }
                 proc.chkUseDate.Checked = true;
                 Assert.True(proc.dpkStartDate.Enabled && proc.dpkStopDate.Enabled, "the dates cannot be set");
                 proc.rbRange.Checked = true;

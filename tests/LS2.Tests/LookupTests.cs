@@ -111,6 +111,7 @@ namespace LS2.Tests
             Ui.Run(ui =>
             {
                 PluTests.Seed();
+                Env.Exec("update PLU set SaleMsgIdx=null where PLUNo=12");
                 PLUEdit p = Edit(ui, 2);
                 ui.When<Salemessage>(s => { s.LMessage = "Fresh today\r\nFrom the farm"; Ui.Click(s, "button1"); });
                 Ui.Click(p, "button13");
@@ -120,6 +121,7 @@ namespace LS2.Tests
                 DataRow sale = Env.Rows("select * from SaleMessage where llfcode='12'").Rows.Cast<DataRow>().Single();
                 Assert.Equal(2L, sale["lines"]);
                 Assert.Equal(26L, sale["totallen"]);
+                Assert.Equal(0L, sale["idx"]);
                 Assert.Equal("Apples", Env.Str("select Msg from Ingredients where llfcode='12'"));
                 Assert.Equal("Apples", Text(p, "Ingredientsnoedt"));
             });
@@ -179,6 +181,10 @@ namespace LS2.Tests
                     Ui.SetText(b, "DeptNoedt", "4");
                     Ui.Get<CheckBox>(b, "checkBox29").Checked = true;
                     Ui.SetText(b, "Text1edt", "2");
+                    // ticked with no unit or label chosen: left as they are
+                    Ui.Get<CheckBox>(b, "checkBox7").Checked = true;
+                    Ui.Get<CheckBox>(b, "checkBox11").Checked = true;
+                    Ui.Get<CheckBox>(b, "checkBox12").Checked = true;
                     Ui.Get<TabControl>(b, "tabControl1").SelectedIndex = 1;
                     b.NutrifaceNoedt.SelectedIndex = 0;
                     Ui.Get<TabControl>(b, "tabControl1").SelectedIndex = 2;
@@ -205,6 +211,7 @@ namespace LS2.Tests
                     Assert.Equal("B-1", Env.Str("select pcode from Traceability where llfcode=@p0", plu));
                 }
                 Assert.Equal("Pear", Env.Str("select name1 from PLU where PLUNo=13"));
+                Assert.Equal("2 0 0|1 0 0", string.Join("|", Env.Rows("select weightunit, labelno, Auxlabeno from PLU where PLUNo in (12, 13) order by PLUNo").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
                 Assert.Equal("0.99", Env.Str("select unitprice from PLU where PLUNo=20"));
             });
         }

@@ -57,6 +57,7 @@ namespace LS2.Tests
             Ui.Run(ui =>
             {
                 PluTests.Seed();
+                Env.Exec("update PLU set unitprice=null, TareWeight=null where PLUNo=13");
                 main m = Ui.Main(ui);
                 Scale scale = new Scale(Path.Combine(Path.GetTempPath(), "ls2-sell-" + Guid.NewGuid().ToString("N")), 5002, 0);
                 Ui.Click(m, "mniOnlineSell");
@@ -68,6 +69,8 @@ namespace LS2.Tests
                     Assert.Equal(new[] { "12", "3", "7", "A12", "Apple", "Red" }, values.Take(6).ToArray());
                     Assert.Equal("150", values[12]);
                     Assert.Equal("250", values[34]);
+                    values = scale.AskPlu("13").Split('\n')[1].Split('\t');
+                    Assert.Equal("Pear 0 0", values[4] + " " + values[12] + " " + values[34]);
                     Assert.Equal("", scale.AskPlu("99"));
                     Assert.Equal("", scale.AskPlu("abc"));
                 }
