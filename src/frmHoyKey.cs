@@ -62,6 +62,8 @@ namespace LS2
         private LS2.Class.KeyEvents key1 = new LS2.Class.KeyEvents();
         private LS2.Class.inifiles inifile1 = null;
         int pageIndex = 0;
+        /// <summary>Whether the last Save wrote the file and the table.</summary>
+        bool saved = false;
         /// <summary>
         /// Keyboard type. 5 means a second 8x4 panel stored after the first 80 keys. 4 changes the
         /// Auto fill. It is read from the first line of a layout file or picked in the setting
@@ -81,13 +83,13 @@ namespace LS2
         private double sheettop = 0;
         private bool Scale224Key = true;
         /// <summary>
-        /// Applies the configured size to the active panel and renumbers its buttons. The Index
+        /// Applies the configured size to the main panel and renumbers its buttons. The Index
         /// values must match list order, because GetValidIndex and the database save look keys up
         /// by Index.
         /// </summary>
         private void SetKeyBoardInfo()
         {
-            GetActivePL();
+            tmpPL = panelLayout1;
             // keyboardrow goes into ColumnsCount and keyboardcol into RowsCount. Swapping these
             // changes the grid shape on screen and on print.
             tmpPL.ColumnsCount = keyboardrow;
@@ -571,7 +573,7 @@ namespace LS2
         }
 
         /// <summary>
-        /// Loads a tab-separated layout chosen by the user. Any failure is swallowed, and keys
+        /// Loads a tab-separated layout chosen by the user. A failure is reported, and keys
         /// already filled keep their new values.
         /// </summary>
         private void OpenBtn_Click(object sender, EventArgs e)
@@ -665,7 +667,9 @@ namespace LS2
 
             }
             catch
-            {}
+            {
+                MessageBox.Show(LS2.Class.Pub.systemstringdefine1.IndexOf("Hot-key file not read:") + " " + openFileDialog1.FileName);
+            }
             
         }
 
@@ -807,12 +811,13 @@ namespace LS2
             sqlstr = sqlstr + line.ToString()+",";
             sqlstr = sqlstr + button.UpTypeIndex.ToString()+",";
             sqlstr = sqlstr + button.DownTypeIndex.ToString()+")";
-            db1.PostRows(sqlstr);
+            if (db1.PostRows(sqlstr) < 0)
+                throw new InvalidOperationException(sqlstr);
            
         }
         /// <summary>
-        /// Save: rewrites the working file and replaces the whole Hotkey table. The delete runs
-        /// before the transaction starts, so it is not covered by the rollback.
+        /// Save: rewrites the working file and replaces the whole Hotkey table in one transaction.
+        /// A failure rolls it back, says so, and leaves saved false.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -821,10 +826,11 @@ namespace LS2
                 // The button stays disabled while saving, so a second click cannot start another
                 // save.
                 button1.Enabled = false;
-                db1.DeleteRows("delete from Hotkey");
+                saved = false;
                 try
                 {
                     db1.DataLayer1.BeginTransaction();
+                    db1.DeleteRows("delete from Hotkey");
                     using (StreamWriter w = new StreamWriter(HotKeyFile))
                     {
                         // Same layout as Save As but ';'-separated. Captions must not contain ';'
@@ -916,17 +922,15 @@ namespace LS2
                         }
                         w.Close();
                     }
+                    db1.DataLayer1.CommitTransaction();
+                    saved = true;
                 }
                 catch
                 {
 
-                    // The finally below still calls CommitTransaction after this rollback.
                     db1.DataLayer1.RollbackTransaction();             
+                    MessageBox.Show(LS2.Class.Pub.translate1.GetMsg(1));
 
-                }
-                finally
-                {
-                    db1.DataLayer1.CommitTransaction();
                 }
             }
             finally
@@ -967,7 +971,7 @@ namespace LS2
 
         /// <summary>
         /// Runs the full Save first, so the scale receives exactly what was just written to the
-        /// table and the file.
+        /// table and the file; nothing is sent when the Save fails.
         /// </summary>
         private void DownLoadBtn_Click(object sender, EventArgs e)
         {
@@ -975,6 +979,8 @@ namespace LS2
             {
                 DownLoadBtn.Enabled = false;
                 button1_Click(sender, e);
+                if (!saved)
+                    return;
                 Devicedbctl d = new Devicedbctl();
                 // The button is re-enabled even if the transfer throws. The exception itself is
                 // not caught here.
@@ -1046,10 +1052,9 @@ namespace LS2
                 // The keyboardname key receives the type number, not the name from the dialog.
                 inifile1.IniWriteValue("KeyBoardConfig", "keyboardname", KeyType.ToString());
                 inifile1.IniWriteValue("KeyBoardConfig", "Scale224Key", (Scale224Key?1:0).ToString());
-                // SetKeyBoardInfo resizes the tab that is selected at this moment, which may be
-                // the second panel.
                 SetKeyBoardInfo();
             }
+            Hksetting.Dispose();
 
         }
 
@@ -1174,9 +1179,8 @@ namespace LS2
         }
 
         /// <summary>
-        /// Sets a picture on the selected keys and turns off two-level display for them. It stops
-        /// at the first selected key for which GetValidIndex is not 0, without a refresh. Keys
-        /// before it keep the new picture.
+        /// Sets a picture on the selected keys and turns off two-level display for them. Keys for
+        /// which GetValidIndex is not 0 are skipped.
         /// </summary>
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
@@ -1188,7 +1192,7 @@ namespace LS2
             foreach (LS2.Class.ButtonLayout bl in tmpPL.SelectedButtons)
             {
                 if (tmpPL.GetValidIndex(bl.Index) != 0)
-                    return;
+                    continue;
                 bl.IsLine = false;
                 bl.BackBmp = openFileDialog1.FileName;
             }

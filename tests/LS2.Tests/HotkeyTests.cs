@@ -161,6 +161,18 @@ namespace LS2.Tests
                 ui.ChooseFile(file);
                 Ui.Click(h, "OpenBtn");
                 Assert.Equal("Apple 1.5 12|Pear 2.25 13|Banana 0.99 20", Keys(Board(h), 3));
+
+                // a Save that cannot write its file keeps the table, says so and sends nothing
+                File.Delete(Path.Combine(Env.At("temp"), "Hotkeyfile.txt"));
+                Directory.CreateDirectory(Path.Combine(Env.At("temp"), "Hotkeyfile.txt"));
+                Ui.Click(h, "button1");
+                bool sent = false;
+                ui.When<Devicedbctl>(d => { sent = true; Ui.Click(d, "button4"); });
+                Ui.Click(h, "DownLoadBtn");
+                Ui.Pump(20);
+                Assert.False(sent);
+                Assert.Equal("112", Env.Str("select count(*) from Hotkey"));
+                Assert.Equal(2, ui.Messages.Count(t => t == "The value is not valid, or the record cannot be saved."));
             });
         }
 
@@ -187,6 +199,18 @@ namespace LS2.Tests
                 Assert.Equal("9", ini.IniReadValue("KeyBoardConfig", "keyboardrow", ""));
                 Assert.Equal("7", ini.IniReadValue("KeyBoardConfig", "keyboardcol", ""));
                 Assert.Equal("5", ini.IniReadValue("KeyBoardConfig", "keyboardname", ""));
+
+                Ui.Get<TabControl>(h, "tabControl1").SelectedIndex = 1;
+                ui.When<Hotkeysetting>(s =>
+                {
+                    s.keyboardtype1.SelectedIndex = 4;
+                    Ui.Get<NumericUpDown>(s, "rowedt").Value = 9;
+                    Ui.Get<NumericUpDown>(s, "coledt").Value = 6;
+                    Ui.Click(s, "button1");
+                });
+                Ui.Click(h, "button3");
+                Assert.Equal(32, Ui.Get<PanelLayout>(h, "panelLayout2").Buttons.Count);
+                Assert.Equal(54, Board(h).Buttons.Count);
             });
         }
 
