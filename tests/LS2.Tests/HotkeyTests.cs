@@ -163,8 +163,9 @@ namespace LS2.Tests
                 Assert.Equal("Apple 1.5 12|Pear 2.25 13|Banana 0.99 20", Keys(Board(h), 3));
 
                 // a Save that cannot write its file keeps the table, says so and sends nothing
-                File.Delete(Path.Combine(Env.At("temp"), "Hotkeyfile.txt"));
-                Directory.CreateDirectory(Path.Combine(Env.At("temp"), "Hotkeyfile.txt"));
+                string working = Path.Combine(Env.At("temp"), "Hotkeyfile.txt");
+                File.Delete(working);
+                Directory.CreateDirectory(working);
                 Ui.Click(h, "button1");
                 bool sent = false;
                 ui.When<Devicedbctl>(d => { sent = true; Ui.Click(d, "button4"); });

@@ -120,21 +120,17 @@ namespace LS2.Tests
                 Assert.Equal("Tick a scale first.", ui.Messages.Last());
 
                 Directory.Delete(Path.Combine(folder, "16"), true);
-                results = Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new int[0], d =>
+                Action<Devicedbctl> singleDevice = d =>
                 {
                     Ui.Get<TabControl>(d, "tabControl1").SelectedIndex = 1;
                     Ui.SetText(d, "ipaddressedt", "127.0.0.1");
                     Ui.Get<RadioButton>(d, "radioButton2").Checked = true;
-                });
+                };
+                results = Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new int[0], singleDevice);
                 Assert.Equal(new[] { "0 127.0.0.1:5002 | Download PLU data | OK", "0 127.0.0.1:5002 | Download hot keys | OK" }, results);
                 Assert.True(File.Exists(Path.Combine(folder, "16", "16.txt")));
                 // a second run on the single device runs its own tasks only
-                Assert.Equal(results, Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new int[0], d =>
-                {
-                    Ui.Get<TabControl>(d, "tabControl1").SelectedIndex = 1;
-                    Ui.SetText(d, "ipaddressedt", "127.0.0.1");
-                    Ui.Get<RadioButton>(d, "radioButton2").Checked = true;
-                }));
+                Assert.Equal(results, Execute(ui, () => Ui.Click(m, "sendDataToolStripMenuItem"), new int[0], singleDevice));
             }));
         }
 
