@@ -36,6 +36,8 @@ namespace LS2.Tests
                 Copy(Path.Combine(Bin, "Language"), At("Language"));
                 Copy(Path.Combine(Bin, "Font"), At("Font"));
                 File.Copy(Path.Combine(Bin, "labelApplication1.exe"), At("labelApplication1.exe"), true);
+                // Mono's file dialogs refuse every name while their first folder, the desktop, is missing.
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             }
             Remove(Made);
             File.Copy(Path.Combine(Bin, "system.ini"), At("system.ini"), true);
