@@ -186,17 +186,15 @@ namespace LS2
         private void testcomm1_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tGoesp1;
-            // The numeric casts to tcmdname select device commands by raw value; each must match
-            // the value the scale library expects for the chosen Option.
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)55);
+            clg.Option = Class.ControlTaskOption.Connect;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_PING);
         }
 
         private void acountToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tDataload;
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)53);
+            clg.Option = Class.ControlTaskOption.UpgradeUp;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_UPLOAD_JOURNALDATA);
         }
 
         private void backUpToolStripMenuItem_Click(object sender, EventArgs e)
@@ -223,22 +221,22 @@ namespace LS2
         private void sendDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tDownLoadPicture;
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)256);
+            clg.Option = Class.ControlTaskOption.UpgradeDown;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_USER_TASK);
        }
 
         private void formDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tDataload;
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)256);
+            clg.Option = Class.ControlTaskOption.UpgradeUp;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_USER_TASK);
         }
 
         private void downloadFontToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tDownloadFontlib;
-          clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)39186);
+            clg.Option = Class.ControlTaskOption.FormatFlash;
+          clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_DOWNLOAD_FONT);
         }
 
         private void pluSetting_Click(object sender, EventArgs e)
@@ -249,8 +247,8 @@ namespace LS2
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tEraseAllData;
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)17);
+            clg.Option = Class.ControlTaskOption.EraseData;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_ERASE_PLU);
         }
 
         private void advertisingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -475,8 +473,8 @@ namespace LS2
         private void downLoadPictureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Devicedbctl clg = new Devicedbctl();
-            clg.Option = Class.ControlTaskOption.tDeleteFile;
-            clg.execute((LS2.Class.QuanotraLs2Dll.tcmdname)38990);
+            clg.Option = Class.ControlTaskOption.DownLogo;
+            clg.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_DOWNLOAD_LOGO);
         }
     }
 }

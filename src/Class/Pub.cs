@@ -19,15 +19,10 @@ namespace LS2.Class
         coPost = WRITE, coDelete = DELETE, coCancel = REFRESH, coView = CLOSE, edit = BROWSE
     }
 
-    /// <summary>
-    /// What the task window (Devicedbctl) does. main's menu handlers use the t-names, which stand
-    /// for the same jobs.
-    /// </summary>
+    /// <summary>What the task window (Devicedbctl) does.</summary>
     public enum ControlTaskOption
     {
-        UpgradeDown, UpgradeUp, EraseData, FormatFlash, DownLogo, UpgradeProgramme, Connect,
-        tGoesp1 = Connect, tDataload = UpgradeUp, tDownLoadPicture = UpgradeDown,
-        tDownloadFontlib = FormatFlash, tEraseAllData = EraseData, tDeleteFile = DownLogo
+        UpgradeDown, UpgradeUp, EraseData, FormatFlash, DownLogo, UpgradeProgramme, Connect
     }
 
     /// <summary>What every window shares: settings, translation, the scales and small helpers.</summary>
