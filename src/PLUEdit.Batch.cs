@@ -110,7 +110,7 @@ namespace LS2
         {
             controlbar1.SetEditStatus();
             AppendFlag = true;
-            controldata(ControlOption.edit);
+            controldata(ControlOption.BROWSE);
             this.panel3.Visible = true;
             Getvalue(m_row);
         }

@@ -80,7 +80,7 @@ namespace LS2
                  // GetWeightUnitId rely on that type.
                  this.WeightUnitEdt.DisplayMember = "Caption" ;
 
-                 controldata(ControlOption.coView);
+                 controldata(ControlOption.CLOSE);
 
                  ConfectGridColumns();
                  fManager.Load();
@@ -351,7 +351,7 @@ namespace LS2
                 {
                     if (MessageBox.Show(Pub.translate1.GetMsg("SaveAsAsk"), Pub.translate1.GetMsg("MessageBoxTitle"), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        controldata(ControlOption.coPost);
+                        controldata(ControlOption.WRITE);
                     }
                 }
                 // last_row must change only after the check above, which applies to the row being
@@ -366,7 +366,7 @@ namespace LS2
 
             private void controlbar1_OnCancel(object sender, EventArgs e)
             {
-                controldata(ControlOption.coCancel);
+                controldata(ControlOption.REFRESH);
 
             }
 
@@ -374,7 +374,7 @@ namespace LS2
             {
                 if (IsEmpty()) return;
                 if (MessageBox.Show(Pub.translate1.GetMsg("DelAsAsk"), Pub.translate1.GetMsg("MessageBoxTitle"), MessageBoxButtons.YesNo) == DialogResult.No) return;
-                controldata(ControlOption.coDelete);
+                controldata(ControlOption.DELETE);
             }
 
             private void controlbar1_OnFirst(object sender, EventArgs e)

@@ -9,14 +9,10 @@ namespace LS2.Class
 {
     public enum LanguageOption { tUsersetting }
 
-    /// <summary>
-    /// Modes of the PLU window's controldata. The lower-case names are the ones its handlers pass;
-    /// each stands for the case that does its job.
-    /// </summary>
+    /// <summary>Modes of the PLU window's controldata.</summary>
     public enum ControlOption
     {
-        WRITE, APPEND, BROWSE, REFRESH, CLOSE, DELETE,
-        coPost = WRITE, coDelete = DELETE, coCancel = REFRESH, coView = CLOSE, edit = BROWSE
+        WRITE, APPEND, BROWSE, REFRESH, CLOSE, DELETE
     }
 
     /// <summary>What the task window (Devicedbctl) does.</summary>
