@@ -984,7 +984,7 @@ namespace LS2
                 Devicedbctl d = new Devicedbctl();
                 // The button is re-enabled even if the transfer throws. The exception itself is
                 // not caught here.
-                d.execute(LS2.Class.QuanotraLs2Dll.tcmdname.hotkeypic);
+                d.execute(LS2.Class.QuanotraLs2Dll.tcmdname.CMD_TASK_UPDATE_HOTKEY);
             }
             finally
             {

@@ -15,8 +15,6 @@ namespace LS2.Class
             upplu = 16,
             CMD_TASK_ERASE_PLU = 17,
             CMD_TASK_UPDATE_HOTKEY = 30,
-            /// <summary>The hot-key window's download: the hot-key task.</summary>
-            hotkeypic = CMD_TASK_UPDATE_HOTKEY,
             CMD_TASK_DOWNLOADPROGRAMME = 40,
             CMD_TASK_UPLOAD_JOURNALDATA = 53,
             CMD_TASK_PING = 55,
