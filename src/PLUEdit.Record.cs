@@ -345,7 +345,7 @@ namespace LS2
                     }
                     // Edit state ends only after a successful write.
                     editFlag = false;
-                    Pub.IsControlsEanbled(this, mode);
+                    Pub.IsControlsEnabled(this, mode);
                     break;
                 case ControlOption.APPEND:
                     // Clearing leaves NutrifaceNoedt at "0" and turns on the shelf-life,
@@ -409,10 +409,10 @@ namespace LS2
                     link1_discount.Text = "";
                     link2_discount.Text = "";
                     packagetypeedt.SelectedIndex = 0;
-                    Pub.IsControlsEanbled(this, mode);
+                    Pub.IsControlsEnabled(this, mode);
                     break;
                 case ControlOption.BROWSE:
-                    Pub.IsControlsEanbled(this, mode);
+                    Pub.IsControlsEnabled(this, mode);
                     // The discount mode chooses the input that is active. Index 1 enables the
                     // discount table and its button, and index 0 enables the direct discount
                     // value.
@@ -433,11 +433,11 @@ namespace LS2
                     this.AppendFlag = false;
                     this.editFlag = false;
                     controlbar1_OnRefresh(null, null);
-                    Pub.IsControlsEanbled(this, mode);
+                    Pub.IsControlsEnabled(this, mode);
                     break;
                 case ControlOption.CLOSE:
                     this.controlbar1_OnRefresh(null, null); 
-                    Pub.IsControlsEanbled(this, mode);
+                    Pub.IsControlsEnabled(this, mode);
                     break;
                 case ControlOption.DELETE:
                     // Only a numeric PLU number reaches the SQL text.

@@ -68,7 +68,7 @@ namespace LS2.Class
         /// BROWSE) and disables them otherwise. Read-only boxes, grids and the record bar are left
         /// alone.
         /// </summary>
-        public static void IsControlsEanbled(Control form, ControlOption mode)
+        public static void IsControlsEnabled(Control form, ControlOption mode)
         {
             bool enabled = mode == ControlOption.APPEND || mode == ControlOption.BROWSE;
             foreach (Control c in form.Controls)
@@ -80,7 +80,7 @@ namespace LS2.Class
                 if (c is TextBoxBase || c is ComboBox || c is CheckBox || c is DateTimePicker || c is Button)
                     c.Enabled = enabled;
                 else
-                    IsControlsEanbled(c, mode);
+                    IsControlsEnabled(c, mode);
             }
         }
 
