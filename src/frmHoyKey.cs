@@ -32,7 +32,7 @@ namespace LS2
             {
                 inifile1 = new LS2.Class.inifiles(Application.StartupPath+"\\system.ini");
                 // Only the exact text "1" turns this flag on; any other stored value turns it off.
-                Scale224Key = (inifile1.IniReadValue("KeyBoardConfig", "Scale224Key", "1")=="1"?true:false);
+                Scale224Key = inifile1.IniReadValue("KeyBoardConfig", "Scale224Key", "1") == "1";
                 // Parsed as base-10 integers. With the default "0", a missing key gives zero rows
                 // or columns.
                 keyboardrow = System.Convert.ToInt32(inifile1.IniReadValue("KeyBoardConfig", "keyboardrow", "0"), 10);
@@ -69,7 +69,7 @@ namespace LS2
         /// Auto fill. It is read from the first line of a layout file or picked in the setting
         /// dialog.
         /// </summary>
-        int KeyType = (int)0;
+        int KeyType = 0;
         string keyboardname = "";
         int keyboardrow = 14;
         int keyboardcol = 8;
@@ -445,7 +445,7 @@ namespace LS2
             if (File.Exists(HotKeyFile))
             {
                 int i = 0;
-                bool fisrtline=false;
+                bool firstline=false;
                 tmpPL = panelLayout1;
                 using (StreamReader sr = new StreamReader(HotKeyFile))
                 {
@@ -456,18 +456,18 @@ namespace LS2
                         // on that line.
                         string[] Ts = line.Split(';');
 
-                        if (fisrtline==false)
+                        if (firstline==false)
                         {
-                            fisrtline = true;
+                            firstline = true;
                             try
                             {
                                 // First line: type;rows;columns. A type that cannot be parsed
                                 // falls back to 1.
-                                KeyType = Convert.ToInt16(Ts[0].ToString());
+                                KeyType = Convert.ToInt16(Ts[0]);
                             }
                             catch
                             {
-                                KeyType = (int)1;
+                                KeyType = 1;
                             }
                             // The type number goes straight into the query. The returned text
                             // controls which keys GetValidIndex treats as usable.
@@ -492,8 +492,8 @@ namespace LS2
                             }
                             // Rows and columns are applied after the type, so the main grid is
                             // rebuilt before any key lines are read.
-                            panelLayout1.RowsCount = (int)Convert.ToInt16(Ts[1]);
-                            panelLayout1.ColumnsCount = (int)Convert.ToInt16(Ts[2]);
+                            panelLayout1.RowsCount = Convert.ToInt16(Ts[1]);
+                            panelLayout1.ColumnsCount = Convert.ToInt16(Ts[2]);
                         }
                         else
                         {
@@ -505,10 +505,10 @@ namespace LS2
                             try
                             {
 
-                                tmpPL.Buttons[i].UpCaption = Convert.ToString(Ts[0]);
-                                tmpPL.Buttons[i].UpCode = Convert.ToString(Ts[1]);
+                                tmpPL.Buttons[i].UpCaption = Ts[0];
+                                tmpPL.Buttons[i].UpCode = Ts[1];
                                 tmpPL.Buttons[i].UpPrice = Convert.ToDouble(Ts[2]);
-                                string fontname = Convert.ToString(Ts[3]);
+                                string fontname = Ts[3];
                                 // Sizes and prices use the current culture's number format, the
                                 // same one the save code wrote with.
                                 float fontsize = (float)Convert.ToDouble(Ts[4]);
@@ -519,13 +519,13 @@ namespace LS2
                                 int col1 = Convert.ToInt32(Ts[7]);
                                 tmpPL.Buttons[i].UpFontColor = Color.FromArgb(col);
                                 tmpPL.Buttons[i].UpBackColor = Color.FromArgb(col1);
-                                tmpPL.Buttons[i].DownCaption = Convert.ToString(Ts[8]);
-                                tmpPL.Buttons[i].DownCode = Convert.ToString(Ts[9]);
+                                tmpPL.Buttons[i].DownCaption = Ts[8];
+                                tmpPL.Buttons[i].DownCode = Ts[9];
                                 tmpPL.Buttons[i].DownPrice = Convert.ToDouble(Ts[10]);
-                                fontname = Convert.ToString(Ts[11]);
+                                fontname = Ts[11];
                                 fontsize = (float)Convert.ToDouble(Ts[12]);
                                 fontstyle = Convert.ToInt32(Ts[13]);
-                                f = new Font(fontname, (float)Convert.ToDouble(Ts[12]), (FontStyle)Convert.ToInt32(Ts[13]));
+                                f = new Font(fontname, fontsize, (FontStyle)fontstyle);
                                 tmpPL.Buttons[i].DownFont = f;
                                 col = Convert.ToInt32(Ts[14]);
                                 col1 = Convert.ToInt32(Ts[15]);
@@ -537,7 +537,7 @@ namespace LS2
 
                                 // Lines with only 19 fields leave the key's picture unchanged.
                                 if (Ts.Length > 19)
-                                    tmpPL.Buttons[i].BackBmp = Ts[19].ToString();
+                                    tmpPL.Buttons[i].BackBmp = Ts[19];
                                 tmpPL.Buttons[i].IsLine = false;
                                 if (line1 == 1)
                                     tmpPL.Buttons[i].IsLine = true;
@@ -556,7 +556,7 @@ namespace LS2
                             }
                             catch (Exception ex)
                             {
-                                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                                System.Windows.Forms.MessageBox.Show(ex.Message);
                             }
                         }
 
@@ -585,7 +585,7 @@ namespace LS2
                 return;
             try
             {
-                bool fisrtline = false;
+                bool firstline = false;
                 int i = 0;
                 string line = "";
                 using (StreamReader sr = new StreamReader(openFileDialog1.FileName))
@@ -593,10 +593,10 @@ namespace LS2
                     while ((line = sr.ReadLine()) != null)
                     {
                         string[] Ts = line.Split('\t');
-                        if (!fisrtline)
+                        if (!firstline)
                         {
-                            fisrtline = true;
-                            KeyType = Convert.ToInt16(Ts[0].ToString());
+                            firstline = true;
+                            KeyType = Convert.ToInt16(Ts[0]);
                             if (KeyType == 5)
                             {
                                 
@@ -612,32 +612,32 @@ namespace LS2
                                    tabControl2.TabPages.Add(tabControl1.TabPages[1]);
                                 
                             }
-                            panelLayout1.RowsCount = (int)Convert.ToInt16(Ts[1]);
-                            panelLayout1.ColumnsCount = (int)Convert.ToInt16(Ts[2]);
+                            panelLayout1.RowsCount = Convert.ToInt16(Ts[1]);
+                            panelLayout1.ColumnsCount = Convert.ToInt16(Ts[2]);
                         }
                         else
                         {
                             // No capacity check here. More key lines than the panels hold throws,
                             // and the catch below ends loading there.
-                            tmpPL.Buttons[i].UpCaption = Convert.ToString(Ts[0]);
-                            tmpPL.Buttons[i].UpCode = Convert.ToString(Ts[1]);
+                            tmpPL.Buttons[i].UpCaption = Ts[0];
+                            tmpPL.Buttons[i].UpCode = Ts[1];
                             tmpPL.Buttons[i].UpPrice = Convert.ToDouble(Ts[2]);
-                            string fontname = Convert.ToString(Ts[3]);
+                            string fontname = Ts[3];
                             float fontsize = (float)Convert.ToDouble(Ts[4]);
                             int fontstyle = Convert.ToInt32(Ts[5]);
-                            Font f = new Font(fontname, (float)fontsize, (FontStyle)fontstyle);
+                            Font f = new Font(fontname, fontsize, (FontStyle)fontstyle);
                             tmpPL.Buttons[i].UpFont = f;
                             int col = Convert.ToInt32(Ts[6]);
                             int col1 = Convert.ToInt32(Ts[7]);
                             tmpPL.Buttons[i].UpFontColor = Color.FromArgb(col);
                             tmpPL.Buttons[i].UpBackColor = Color.FromArgb(col1);
-                            tmpPL.Buttons[i].DownCaption = Convert.ToString(Ts[8]);
-                            tmpPL.Buttons[i].DownCode = Convert.ToString(Ts[9]);
+                            tmpPL.Buttons[i].DownCaption = Ts[8];
+                            tmpPL.Buttons[i].DownCode = Ts[9];
                             tmpPL.Buttons[i].DownPrice = Convert.ToDouble(Ts[10]);
-                            fontname = Convert.ToString(Ts[11]);
+                            fontname = Ts[11];
                             fontsize = (float)Convert.ToDouble(Ts[12]);
                             fontstyle = Convert.ToInt32(Ts[13]);
-                            f = new Font(fontname,(float)fontsize,(FontStyle)fontstyle);
+                            f = new Font(fontname,fontsize,(FontStyle)fontstyle);
                             tmpPL.Buttons[i].DownFont = f;
                             col = Convert.ToInt32(Ts[14]);
                             col1 = Convert.ToInt32(Ts[15]);
@@ -647,7 +647,7 @@ namespace LS2
                             tmpPL.Buttons[i].UpTypeIndex = Convert.ToInt32(Ts[17]);
                             tmpPL.Buttons[i].DownTypeIndex = Convert.ToInt32(Ts[18]);
                             if (Ts.Length>19)
-                               tmpPL.Buttons[i].BackBmp = Ts[19].ToString();
+                               tmpPL.Buttons[i].BackBmp = Ts[19];
                             tmpPL.Buttons[i].IsLine = false;
                             if (line1 == 1)
                                 tmpPL.Buttons[i].IsLine = true;
@@ -707,7 +707,7 @@ namespace LS2
                         line = bl.UpCaption + '\t';
                         line = line + bl.UpCode + '\t';
                         line = line + bl.UpPrice.ToString() + '\t';
-                        line = line + bl.UpFont.Name.ToString() + '\t';
+                        line = line + bl.UpFont.Name + '\t';
                         line = line + bl.UpFont.Size.ToString() + '\t';
                         line = line + style.ToString() + '\t';
                         line = line + col.ToString() + '\t';
@@ -718,7 +718,7 @@ namespace LS2
                         line = line + bl.DownCaption + '\t';
                         line = line + bl.DownCode + '\t';
                         line = line + bl.DownPrice.ToString() + '\t';
-                        line = line + bl.DownFont.Name.ToString() + '\t';
+                        line = line + bl.DownFont.Name + '\t';
                         line = line + bl.DownFont.Size.ToString() + '\t';
                         line = line + style.ToString() + '\t';
                         line = line + col.ToString() + '\t';
@@ -746,7 +746,7 @@ namespace LS2
                             line = bl.UpCaption + '\t';
                             line = line + bl.UpCode + '\t';
                             line = line + bl.UpPrice.ToString() + '\t';
-                            line = line + bl.UpFont.Name.ToString() + '\t';
+                            line = line + bl.UpFont.Name + '\t';
                             line = line + bl.UpFont.Size.ToString() + '\t';
                             line = line + style.ToString() + '\t';
                             line = line + col.ToString() + '\t';
@@ -757,7 +757,7 @@ namespace LS2
                             line = line + bl.DownCaption + '\t';
                             line = line + bl.DownCode + '\t';
                             line = line + bl.DownPrice.ToString() + '\t';
-                            line = line + bl.DownFont.Name.ToString() + '\t';
+                            line = line + bl.DownFont.Name + '\t';
                             line = line + bl.DownFont.Size.ToString() + '\t';
                             line = line + style.ToString() + '\t';
                             line = line + col.ToString() + '\t';
@@ -803,7 +803,7 @@ namespace LS2
             sqlstr = sqlstr + Pub.QuotedStr(button.DownCaption )+ ",";
             sqlstr = sqlstr + Pub.QuotedStr(button.DownCode )+ ",";
             sqlstr = sqlstr + Pub.QuotedStr(button.DownPrice.ToString()) + ",";
-            sqlstr = sqlstr + Pub.QuotedStr(button.DownFont.Name.ToString()) + ",";
+            sqlstr = sqlstr + Pub.QuotedStr(button.DownFont.Name) + ",";
             sqlstr = sqlstr + Pub.QuotedStr(button.DownFont.Size.ToString()) + ",";
             sqlstr = sqlstr + style.ToString() + ",";
             sqlstr = sqlstr + col.ToString() + ",";
@@ -853,7 +853,7 @@ namespace LS2
                             line = bl.UpCaption + ';';
                             line = line + bl.UpCode + ';';
                             line = line + bl.UpPrice.ToString() + ';';
-                            line = line + bl.UpFont.Name.ToString() + ';';
+                            line = line + bl.UpFont.Name + ';';
                             line = line + bl.UpFont.Size.ToString() + ';';
                             line = line + style.ToString() + ';';
                             line = line + col.ToString() + ';';
@@ -864,7 +864,7 @@ namespace LS2
                             line = line + bl.DownCaption + ';';
                             line = line + bl.DownCode + ';';
                             line = line + bl.DownPrice.ToString() + ';';
-                            line = line + bl.DownFont.Name.ToString() + ';';
+                            line = line + bl.DownFont.Name + ';';
                             line = line + bl.DownFont.Size.ToString() + ';';
                             line = line + style.ToString() + ';';
                             line = line + col.ToString() + ';';
@@ -895,7 +895,7 @@ namespace LS2
                                 line = bl.UpCaption + ';';
                                 line = line + bl.UpCode + ';';
                                 line = line + bl.UpPrice.ToString() + ';';
-                                line = line + bl.UpFont.Name.ToString() + ';';
+                                line = line + bl.UpFont.Name + ';';
                                 line = line + bl.UpFont.Size.ToString() + ';';
                                 line = line + style.ToString() + ';';
                                 line = line + col.ToString() + ';';
@@ -906,7 +906,7 @@ namespace LS2
                                 line = line + bl.DownCaption + ';';
                                 line = line + bl.DownCode + ';';
                                 line = line + bl.DownPrice.ToString() + ';';
-                                line = line + bl.DownFont.Name.ToString() + ';';
+                                line = line + bl.DownFont.Name + ';';
                                 line = line + bl.DownFont.Size.ToString() + ';';
                                 line = line + style.ToString() + ';';
                                 line = line + col.ToString() + ';';
