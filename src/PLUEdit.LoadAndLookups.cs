@@ -298,10 +298,10 @@ namespace LS2
                 Point p = new Point(0, 0);
                 p = this.button10.PointToScreen(p);
                 p.Y = this.Height / 2;
-                string s = PLUNoedt.Text.ToString();
+                string s = PLUNoedt.Text;
                 // The traceability dialog is keyed by PLU number, so nothing opens while that box
                 // is blank.
-                if (s.ToString().Trim() == "") return;
+                if (s.Trim() == "") return;
                 Traceability traceability1 = new Traceability();
                 {
                     traceability1.LFCode = s;
@@ -496,12 +496,12 @@ namespace LS2
                         // The message is replaced, not updated: the old row for this code is
                         // deleted, then one row is inserted. A delete that removes zero rows still
                         // goes on to the insert.
-                        string SqlStr = "delete from SaleMessage where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode.ToString());
+                        string SqlStr = "delete from SaleMessage where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode);
                         if (db1.DeleteRows(SqlStr) >= 0)
                         {
                             SqlStr = "insert into SaleMessage (llfcode,lines,totallen,caption,idx) values(";
-                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode.ToString()) + "," + saleMessage1.Lines.ToString() + ",";
-                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage.ToString()) + "," + salemsgidx.ToString() + ")";
+                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode) + "," + saleMessage1.Lines.ToString() + ",";
+                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage) + "," + salemsgidx.ToString() + ")";
                             // Success means the insert changed at least one row. Any other outcome
                             // falls through to the error message, and the text box keeps its old
                             // text.
@@ -534,14 +534,14 @@ namespace LS2
                     {
 
                         //save to salemsgx
-                        string SqlStr = "delete from Ingredients where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode.ToString());
+                        string SqlStr = "delete from Ingredients where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode);
                         // Delete-then-insert, as for the sale message. The ingredient row is
                         // always stored with id 0.
                         if (db1.DeleteRows(SqlStr) >= 0)
                         {
                             SqlStr = "insert into Ingredients (llfcode,line,totallen,Msg,id) values(";
-                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode.ToString()) + "," + saleMessage1.Lines.ToString() + ",";
-                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage.ToString()) + ",0)";
+                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode) + "," + saleMessage1.Lines.ToString() + ",";
+                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage) + ",0)";
                             if (db1.PostRows(SqlStr) > 0)
                             {
                                 Ingredientsnoedt.Text = saleMessage1.LMessage;
@@ -700,12 +700,12 @@ namespace LS2
                     {
 
                         //save to salemsgx
-                        string SqlStr = "delete from Ingredients where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode.ToString());
+                        string SqlStr = "delete from Ingredients where llfcode=" + Pub.QuotedStr(saleMessage1.LFCode);
                         if (db1.DeleteRows(SqlStr) >= 0)
                         {
                             SqlStr = "insert into Ingredients (llfcode,line,totallen,Msg,id) values(";
-                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode.ToString()) + "," + saleMessage1.Lines.ToString() + ",";
-                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage.ToString()) + ",0)";
+                            SqlStr = SqlStr + Pub.QuotedStr(saleMessage1.LFCode) + "," + saleMessage1.Lines.ToString() + ",";
+                            SqlStr = SqlStr + saleMessage1.Totallen.ToString() + "," + Pub.QuotedStr(saleMessage1.LMessage) + ",0)";
                             if (db1.PostRows(SqlStr) > 0)
                             {
                                 Ingredientsnoedt.Text = saleMessage1.LMessage;

@@ -170,8 +170,7 @@ namespace LS2
                             // overwriting any file with the same name. The record itself then
                             // stores only the short name, such as "12.jpg", not the full path.
                             File.Copy(labImg.Text, imgpathfile, true);
-                            imgpathfile = labImg.Text;
-                            imgpathfile = PLUNoedt.Text + Path.GetExtension(imgpathfile);
+                            imgpathfile = PLUNoedt.Text + Path.GetExtension(labImg.Text);
                         }
 
                         sql_c = "insert into PLU (PLUNo,Department,GroupNo,Itemcode,name1,name2,name3,unitprice,discounttbl,barcodetype,labelno,Auxlabeno,Text1,Text2,Text3,Text4,Text5,Text6,Text7,Text8,OriginNo,NutriFactNo,Traceability,IngredientsNo,PackedDate,PackedTime,ProducedDate,shelfdays,Validdays,TareNo,iceTbl,packageweight,packagerange,flag1,flag2,flag3,weightunit,packagetype,discount,TareWeight,salemsg,link1_discount,link2_discount,barcodetype1,SaleMsgIdx,limtMaxUnitpri,tracegroup,img,packageprice) values(";
@@ -183,7 +182,6 @@ namespace LS2
                         sql_c = sql_c + Pub.QuotedStr(Name2edt.Text) + ",";
                         sql_c = sql_c + Pub.QuotedStr(Name3edt.Text) + ",";
                         string x = (string.IsNullOrEmpty(Unitpriceedt.Text.Trim()) ? "0" : Unitpriceedt.Text.Trim()).Replace(',', '.');
-                        x = x.Replace(',', '.');
                         sql_c = sql_c + x + ",";
                         sql_c = sql_c + (string.IsNullOrEmpty(discounttbledt.Text) ? "0" : discounttbledt.Text) + ",";
                         sql_c = sql_c + barcodetypecbx.SelectedIndex.ToString() + ",";
@@ -200,7 +198,7 @@ namespace LS2
 
                         sql_c = sql_c + (string.IsNullOrEmpty(OriginNoedt.Text) ? "0" : OriginNoedt.Text) + ",";
                         sql_c = sql_c + (string.IsNullOrEmpty(NutrifaceNoedt.Text) ? "0" : NutrifaceNoedt.Text) + ",";
-                        sql_c = sql_c + (Pub.QuotedStr(traceabilitynoedt.Text.ToString())) + ",";
+                        sql_c = sql_c + (Pub.QuotedStr(traceabilitynoedt.Text)) + ",";
                         sql_c = sql_c + (Pub.QuotedStr(Ingredientsnoedt.Text)) + ",";
                         sql_c = sql_c + (string.IsNullOrEmpty(packeddateedt.Text) ? "0" : packeddateedt.Text) + ",";
                         sql_c = sql_c + (string.IsNullOrEmpty(packedtimeedt.Text) ? "0" : packedtimeedt.Text) + ",";
@@ -250,8 +248,7 @@ namespace LS2
                         {
                             imgpathfile = imgpath + "\\" + PLUNoedt.Text + Path.GetExtension(labImg.Text);
                             File.Copy(labImg.Text, imgpathfile, true);
-                            imgpathfile = labImg.Text;
-                            imgpathfile = PLUNoedt.Text + Path.GetExtension(imgpathfile);
+                            imgpathfile = PLUNoedt.Text + Path.GetExtension(labImg.Text);
                         }
                         else
                             imgpathfile = labImg.Text;
@@ -278,7 +275,7 @@ namespace LS2
                         sql_c = sql_c + "Text8=" + (string.IsNullOrEmpty(text8edt.Text.Trim()) ? "0" : text8edt.Text.Trim()) + ",";
                         sql_c = sql_c + "OriginNo=" + (string.IsNullOrEmpty(OriginNoedt.Text.Trim()) ? "0" : OriginNoedt.Text.Trim()) + ",";
                         sql_c = sql_c + "NutriFactNo=" + (string.IsNullOrEmpty(NutrifaceNoedt.Text.Trim()) ? "0" : NutrifaceNoedt.Text.Trim()) + ",";
-                        sql_c = sql_c + "Traceability=" + Pub.QuotedStr(traceabilitynoedt.Text.ToString()) + ",";
+                        sql_c = sql_c + "Traceability=" + Pub.QuotedStr(traceabilitynoedt.Text) + ",";
                         sql_c = sql_c + "IngredientsNo=" + Pub.QuotedStr(Ingredientsnoedt.Text.Trim()) + ",";
                         sql_c = sql_c + "PackedDate=" + (string.IsNullOrEmpty(packeddateedt.Text.Trim()) ? "0" : packeddateedt.Text.Trim()) + ",";
                         sql_c = sql_c + "PackedTime=" + (string.IsNullOrEmpty(packedtimeedt.Text.Trim()) ? "0" : packedtimeedt.Text.Trim()) + ",";
@@ -416,9 +413,9 @@ namespace LS2
                     // The discount mode chooses the input that is active. Index 1 enables the
                     // discount table and its button, and index 0 enables the direct discount
                     // value.
-                    discounttbledt.Enabled = (discountcombobox.SelectedIndex == 1) ? true : false;
-                    button3.Enabled = (discountcombobox.SelectedIndex == 1) ? true : false;
-                    Discountedt.Enabled = (discountcombobox.SelectedIndex == 0) ? true : false;
+                    discounttbledt.Enabled = discountcombobox.SelectedIndex == 1;
+                    button3.Enabled = discountcombobox.SelectedIndex == 1;
+                    Discountedt.Enabled = discountcombobox.SelectedIndex == 0;
                     // CurrentRow must be non-null here. OnEdit returns early when it is null, and
                     // curLine is used to restore the selection after a reload.
                     this.curLine = this.dataGridView2.CurrentRow.Index;

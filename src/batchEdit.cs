@@ -2819,7 +2819,7 @@ namespace LS2
             if (NutrifaceNoedt.SelectedIndex >= 0)
                 sqlVal += "NutriFactNo=" + (string.IsNullOrEmpty(NutrifaceNoedt.Text.Trim()) ? "0" : NutrifaceNoedt.Text.Trim()) + ",";
             if (checkBox38.Checked == true)
-                sqlVal += "Traceability=" + Pub.QuotedStr(traceabilitynoedt.Text.ToString()) + ",";
+                sqlVal += "Traceability=" + Pub.QuotedStr(traceabilitynoedt.Text) + ",";
             if (checkBox39.Checked == true)
                 sqlVal += "IngredientsNo=" + Pub.QuotedStr(Ingredientsnoedt.Text.Trim()) + ",";
             if (checkBox40.Checked == true)
