@@ -97,7 +97,7 @@ namespace LS2
                     checkedListBox1.Items.Add(task1[i], false);
 
             }
-            this.checkall1.Visible = checkedListBox1.Items.Count == 0 ? false : true;
+            this.checkall1.Visible = checkedListBox1.Items.Count != 0;
             checkedListBox1.DisplayMember = "Caption";
             if (cmd == QuanotraLs2Dll.tcmdname.CMD_USER_TASK)
                 this.checkall1.Checked = true;
@@ -408,7 +408,7 @@ namespace LS2
             Pub.selectdevice.Clear();                    
             for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
             {                
-                DataGridViewRow row1 = this.dataGridView1.Rows[i] as DataGridViewRow;
+                DataGridViewRow row1 = this.dataGridView1.Rows[i];
                 // The Check cell may hold a bool or the text "True"/"False" written by
                 // devicecheckall. Comparing the upper-cased string treats both the same way.
                 if (row1.Cells[0].Value.ToString().ToUpper() == "TRUE")
@@ -441,14 +441,14 @@ namespace LS2
         {
             Pub.selectdevice.Clear();
             devicesitem newitem = new devicesitem("0");
-            newitem.CommName = this.comportlist.Text.ToString();
-            string tmp1 = this.baudratelist.Text.ToString();
+            newitem.CommName = this.comportlist.Text;
+            string tmp1 = this.baudratelist.Text;
             // A blank baud rate falls back to 115200. Text that is not a number makes
             // Convert.ToInt32 throw.
             tmp1 = tmp1.Trim() == "" ? "115200" : tmp1;
             newitem.BaudRate = Convert.ToInt32(tmp1, 10);
             newitem.Port = 5002;
-            newitem.Host = this.ipaddressedt.Text.ToString();
+            newitem.Host = this.ipaddressedt.Text;
             newitem.Mode = deviceoption.ASYNC;
             if (radioButton1.Checked)
                 newitem.Mode = deviceoption.USB_COM;
@@ -556,7 +556,7 @@ namespace LS2
             Boolean check = devicecheckall.Checked;
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
-                DataGridViewRow row1 = this.dataGridView1.Rows[i] as DataGridViewRow;
+                DataGridViewRow row1 = this.dataGridView1.Rows[i];
                 row1.Cells[0].Value = check.ToString();
             }
         }
