@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using LS2.Class;
-using LS2;
 using System.IO;
 
 
@@ -680,9 +679,9 @@ namespace LS2
             #region 数据导入
 
 
-            private void fItem_OnPosition(int position, int max, ref bool isTermianl)
+            private void fItem_OnPosition(int position, int max, ref bool isTerminal)
             {
-                prgwindow.OnShowPosition(position, max, ref isTermianl);
+                prgwindow.OnShowPosition(position, max, ref isTerminal);
             }
             private void OpenIngredients()
             {
