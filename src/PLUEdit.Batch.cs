@@ -274,7 +274,7 @@ namespace LS2
             {
                 TabPage tabPage = tabControl1.TabPages[i];
 
-                tabTextArea = (RectangleF)tabControl1.GetTabRect(i);
+                tabTextArea = tabControl1.GetTabRect(i);
 
                 using (SolidBrush foreBrush = new SolidBrush(Color.Black))
                     e.Graphics.DrawString(tabPage.Text, tabPage.Font, foreBrush, tabTextArea, sf);
