@@ -50,7 +50,7 @@ namespace LS2
         protected virtual void RefreshData()
         {
             data = db1.ReadRows(new DataTable(), "select " + string.Join(",", columns) + " from " + table + " order by " + columns[0]);
-            Leave(dataGridView1);
+            LeaveGrid(dataGridView1);
             dataGridView1.DataSource = data;
             foreach (string c in ReadOnlyColumns)
                 dataGridView1.Columns[c].ReadOnly = true;
@@ -94,7 +94,7 @@ namespace LS2
         }
 
         /// <summary>Drops the grid's edit and current cell, which Mono's grid needs before its DataSource is replaced.</summary>
-        protected static void Leave(DataGridView grid)
+        protected static void LeaveGrid(DataGridView grid)
         {
             grid.CancelEdit();
             grid.CurrentCell = null;

@@ -44,8 +44,8 @@ namespace LS2
         {
             int id = CurrentId;
             heads = db1.ReadRows(new DataTable(), "select id,headmsg from TextMsgMaintbl order by id");
-            Leave(dataGridView1);
-            Leave(dataGridView2);
+            LeaveGrid(dataGridView1);
+            LeaveGrid(dataGridView2);
             dataGridView2.DataSource = heads;
             dataGridView2.Columns["id"].ReadOnly = true;
             data = db1.ReadRows(new DataTable(), "select id,itemid,msg from TextMsgItemtbl order by id,itemid");
@@ -142,7 +142,7 @@ namespace LS2
             elements = db1.ReadRows(new DataTable(), "select elementid,Caption,Unit from nutrelement order by elementid");
             ((DataGridViewComboBoxColumn)dataGridView2.Columns["elementid"]).DataSource = elements;
             items = db1.ReadRows(new DataTable(), "select id,elementid,Caption,val,Unit,per,nextTblIdx from nutritionitem order by id,elementid");
-            Leave(dataGridView2);
+            LeaveGrid(dataGridView2);
             dataGridView2.DataSource = new DataView(items);
             dataGridView1_SelectionChanged(null, null);
         }
