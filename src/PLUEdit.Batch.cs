@@ -12,12 +12,12 @@ namespace LS2
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             string exupsqlstm = "";
-            string objupsqlstm = "";
+            string pluNo = "";
             batchEdit batchfrm = new batchEdit();
             if (batchfrm.execute(ref exupsqlstm))
             {
                 DataGridViewRow row = null;
-                BatchdFlag = true;
+                BatchFlag = true;
                 try
                 {
                     string stmt = "";
@@ -31,12 +31,12 @@ namespace LS2
                         {
                             if (batchfrm.NutrifaceNoedt.SelectedIndex >= 0)
                             {
-                                objupsqlstm = SqlNumber(row.Cells["Pluno"].Value);
+                                pluNo = SqlNumber(row.Cells["Pluno"].Value);
                                 string nutrifaceNo = SqlNumber(batchfrm.NutrifaceNoedt.Text);
                                 stmt = "";
-                                db1.DeleteRows("delete from plunutritions where PLUNo=" + objupsqlstm);
-                                db1.DeleteRows("delete from plunutritionitem where PLUNo=" + objupsqlstm);
-                                stmt = "insert into plunutritions (id,des,servingSize,servingPer,cnt,PLUNo) Values(" + nutrifaceNo + "," + Pub.QuotedStr(batchfrm.descriptionedt.Text) + "," + Pub.QuotedStr(batchfrm.sersizedt.Text) + "," + Pub.QuotedStr(batchfrm.serperdt.Text) + "," + batchfrm.NutritionGridDb.RowCount.ToString() + "," + objupsqlstm + ")";
+                                db1.DeleteRows("delete from plunutritions where PLUNo=" + pluNo);
+                                db1.DeleteRows("delete from plunutritionitem where PLUNo=" + pluNo);
+                                stmt = "insert into plunutritions (id,des,servingSize,servingPer,cnt,PLUNo) Values(" + nutrifaceNo + "," + Pub.QuotedStr(batchfrm.descriptionedt.Text) + "," + Pub.QuotedStr(batchfrm.sersizedt.Text) + "," + Pub.QuotedStr(batchfrm.serperdt.Text) + "," + batchfrm.NutritionGridDb.RowCount.ToString() + "," + pluNo + ")";
                                 db1.PostRows(stmt);
                                 for (int j = 0; j < batchfrm.NutritionGridDb.RowCount; j++)
                                 {
@@ -44,40 +44,40 @@ namespace LS2
                                     stmt = "insert into plunutritionitem (elementid,Caption,val,per,Unit,nextTblIdx,PLUNo,id) Values(" + SqlNumber(nutrow.Cells[0].Value) + "," + Pub.QuotedStr(nutrow.Cells[1].Value.ToString()) + "," + SqlNumber(nutrow.Cells[2].Value) + "," + SqlNumber(nutrow.Cells[3].Value) + ",";
                                     stmt = stmt + Pub.QuotedStr(nutrow.Cells[4].Value.ToString()) + ",";
                                     stmt = stmt + SqlNumber(nutrow.Cells[5].Value) + ",";
-                                    stmt = stmt + objupsqlstm + "," + nutrifaceNo + ")";
+                                    stmt = stmt + pluNo + "," + nutrifaceNo + ")";
                                     db1.PostRows(stmt);
                                 }
                             }
                             if (batchfrm.checkBox39.Checked)//update Ingredients
                             {
-                                objupsqlstm = row.Cells["Pluno"].Value.ToString();
-                                stmt = "delete from Ingredients where llfcode=" + Pub.QuotedStr(objupsqlstm);
+                                pluNo = row.Cells["Pluno"].Value.ToString();
+                                stmt = "delete from Ingredients where llfcode=" + Pub.QuotedStr(pluNo);
                                 if (db1.DeleteRows(stmt) >= 0)
                                 {
-                                    stmt = "insert into Ingredients (llfcode,line,totallen,Msg,id) values(" + Pub.QuotedStr(objupsqlstm) + "," + batchfrm.m_ingredient.line.ToString() + ",";
+                                    stmt = "insert into Ingredients (llfcode,line,totallen,Msg,id) values(" + Pub.QuotedStr(pluNo) + "," + batchfrm.m_ingredient.line.ToString() + ",";
                                     stmt = stmt + batchfrm.m_ingredient.total.ToString() + "," + Pub.QuotedStr(batchfrm.m_ingredient.msg) + ",0)";
                                     db1.PostRows(stmt);
                                 }
                             }
                             if (batchfrm.checkBox40.Checked)// sale messgae
                             {
-                                objupsqlstm = row.Cells["Pluno"].Value.ToString();
-                                stmt = "delete from SaleMessage where llfcode=" + Pub.QuotedStr(objupsqlstm);
+                                pluNo = row.Cells["Pluno"].Value.ToString();
+                                stmt = "delete from SaleMessage where llfcode=" + Pub.QuotedStr(pluNo);
                                 if (db1.DeleteRows(stmt) >= 0)
                                 {
-                                    salemsgidx = GetSaleMessageIdx(objupsqlstm);
-                                    stmt = "insert into SaleMessage (llfcode,lines,totallen,caption,idx) values(" + Pub.QuotedStr(objupsqlstm) + "," + batchfrm.m_saleinfo.line.ToString() + ",";
+                                    salemsgidx = GetSaleMessageIdx(pluNo);
+                                    stmt = "insert into SaleMessage (llfcode,lines,totallen,caption,idx) values(" + Pub.QuotedStr(pluNo) + "," + batchfrm.m_saleinfo.line.ToString() + ",";
                                     stmt = stmt + batchfrm.m_saleinfo.total.ToString() + "," + Pub.QuotedStr(batchfrm.m_saleinfo.msg) + "," + salemsgidx.ToString() + ")";
                                     db1.PostRows(stmt);
                                 }
                             }
                             if (batchfrm.checkBox38.Checked && batchfrm.traceabilitynoedt.Text!= "")
                             {
-                                objupsqlstm = row.Cells["Pluno"].Value.ToString();
-                                stmt = "delete from Traceability where llfcode=" + Pub.QuotedStr(objupsqlstm);
+                                pluNo = row.Cells["Pluno"].Value.ToString();
+                                stmt = "delete from Traceability where llfcode=" + Pub.QuotedStr(pluNo);
                                 db1.DeleteRows(stmt);
                                 stmt = "insert into Traceability (llfcode,pcode,BornCountryTblIdx,BredCountryTblIdx,SlaughterhouseTblIdx,CuttingHallTblIdx,flag,tracedate) values(";
-                                stmt = stmt + Pub.QuotedStr(objupsqlstm) + ",";
+                                stmt = stmt + Pub.QuotedStr(pluNo) + ",";
                                 stmt = stmt + Pub.QuotedStr(batchfrm.m_traceinfo.pcode) + ",";
                                 stmt = stmt + SqlNumber(batchfrm.m_traceinfo.BornCountryTblIdx) + ",";
                                 stmt = stmt + SqlNumber(batchfrm.m_traceinfo.BredCountryTblIdx) + ",";
@@ -92,7 +92,7 @@ namespace LS2
                 }
                 finally
                 {
-                    BatchdFlag = false;
+                    BatchFlag = false;
                     controlbar1_OnRefresh(null, null);
                 }
             }
@@ -120,7 +120,7 @@ namespace LS2
             DataGridViewRow row = null;
             try
             {
-                BatchdFlag = true;
+                BatchFlag = true;
                 string stmt = "";
                 if (dataGridView2.SelectedRows.Count == ((System.Data.DataTable)bs1.DataSource).Rows.Count)
                 {
@@ -147,7 +147,7 @@ namespace LS2
             }
             finally
             {
-                BatchdFlag = false;
+                BatchFlag = false;
                 controlbar1_OnRefresh(null, null);
             }
         }

@@ -321,7 +321,7 @@ namespace LS2
                     // save and the grid reload.
                     if (db1.PostRows(sql_c) > 0)
                     {
-                        if (BatchdFlag == false)
+                        if (BatchFlag == false)
                         {
                             this.NutritionGridDb.CommitEdit(DataGridViewDataErrorContexts.Commit);
                             SaveNutrition(PLUNoedt.Text);
@@ -336,7 +336,7 @@ namespace LS2
                         MessageBox.Show(Pub.translate1.GetMsg(1));
                         return;
                     }
-                    if (BatchdFlag == false)
+                    if (BatchFlag == false)
                     {
                         this.controlbar1.SaveOk();
                     }
@@ -447,7 +447,7 @@ namespace LS2
                     {
                         sql_c = "delete from plunutritionitem where PLUNo=" + this.PLUNoedt.Text.Trim();
                         db1.DeleteRows(sql_c);
-                        if (BatchdFlag == false)
+                        if (BatchFlag == false)
                             this.controlbar1_OnRefresh(null, null);
                     }
                     break;
